@@ -12,7 +12,8 @@ namespace Bratavex.RemoteReporting
 		Picture = 0,
 		Integer = 1,
 		Stereo = 2,
-		String = 3
+		String = 3,
+		BeginGroup = 4
 	}
 
 	/// <summary>
