@@ -1,0 +1,53 @@
+// Stand-in for the DevExpress print control (DevExpress.XtraPrinting.Control.PrintControl): shows
+// the pages of the document its printing system holds, one under another, in a scrolling panel.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraReports.UI;
+
+namespace DevExpress.XtraPrinting.Control
+{
+    public partial class PrintControl : Panel
+    {
+        private PrintingSystem _printingSystem;
+
+        public PrintControl() { AutoScroll = true; BackColor = SystemColors.AppWorkspace; }
+
+        public PrintingSystem PrintingSystem
+        {
+            get { return _printingSystem; }
+            set
+            {
+                if (_printingSystem != null) _printingSystem.ReportPagesChanged -= OnPagesChanged;
+                _printingSystem = value;
+                if (value != null) { value.ReportPagesChanged += OnPagesChanged; ShowPages(value.ReportPages); }
+            }
+        }
+
+        /// <summary>The page pictures shown, top to bottom.</summary>
+        public List<PictureBox> PageViews { get; } = new List<PictureBox>();
+
+        private void OnPagesChanged(object sender, System.EventArgs e)
+        {
+            if (InvokeRequired) BeginInvoke(new System.Action(() => ShowPages(_printingSystem.ReportPages)));
+            else ShowPages(_printingSystem.ReportPages);
+        }
+
+        public void ShowPages(List<ReportPage> pages)
+        {
+            SuspendLayout();
+            foreach (PictureBox old in PageViews) { Controls.Remove(old); old.Image?.Dispose(); old.Dispose(); }
+            PageViews.Clear();
+            int y = 10 + AutoScrollPosition.Y;
+            if (pages != null)
+                foreach (ReportPage page in pages)
+                {
+                    PictureBox view = new PictureBox { Image = page.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, y) };
+                    Controls.Add(view);
+                    PageViews.Add(view);
+                    y += view.Height + 10;
+                }
+            ResumeLayout();
+        }
+    }
+}
