@@ -18,3 +18,11 @@ namespace DevExpress.XtraPrinting
         }
     }
 }
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemImageComboBox
+    {
+        public DevExpress.XtraEditors.Controls.EditorButtonCollection Buttons { get; } = new DevExpress.XtraEditors.Controls.EditorButtonCollection();
+    }
+}
