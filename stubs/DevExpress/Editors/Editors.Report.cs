@@ -197,3 +197,12 @@ namespace DevExpress.XtraGrid.Menu
         public void Dispose() { Menu.Dispose(); }
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    public partial class XtraForm
+    {
+        /// <summary>The form's appearance; a font set here is the form's font.</summary>
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+}
