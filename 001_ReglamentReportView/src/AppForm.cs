@@ -947,13 +947,13 @@ namespace ReglamentReportView
 				XRControl CommitDate = _report.Bands[BandKind.ReportHeader].Controls["_commitDateLabel"];
 				if (CommitDate != null && !string.IsNullOrEmpty(CommitDate.Text)) {
 					if (!CommitDate.Text.Contains("«"))
-						_stamp.CommitDate = Convert.ToDateTime(CommitDate.Text);
+						_stamp.CommitDate = Convert.ToDateTime(CommitDate.Text, CultureInfo.CurrentUICulture);
 					else _stamp.CommitDate = DateTime.MinValue;
 				}
 				XRControl ApproveDate = _report.Bands[BandKind.ReportHeader].Controls["_approvedDateLabel"];
 				if (ApproveDate != null && !string.IsNullOrEmpty(ApproveDate.Text)) {
 					if (!ApproveDate.Text.Contains("«"))
-						_stamp.ApprovedDate = Convert.ToDateTime(ApproveDate.Text);
+						_stamp.ApprovedDate = Convert.ToDateTime(ApproveDate.Text, CultureInfo.CurrentUICulture);
 					else _stamp.ApprovedDate = DateTime.MinValue;
 				}
 				foreach (XRControl control in _report.Bands[BandKind.ReportHeader].Controls) {

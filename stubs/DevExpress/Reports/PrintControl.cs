@@ -20,7 +20,7 @@ namespace DevExpress.XtraPrinting.Control
             {
                 if (_printingSystem != null) _printingSystem.ReportPagesChanged -= OnPagesChanged;
                 _printingSystem = value;
-                if (value != null) { value.ReportPagesChanged += OnPagesChanged; ShowPages(value.ReportPages); }
+                if (value != null) { value.ReportPagesChanged += OnPagesChanged; OnPagesChanged(value, System.EventArgs.Empty); }
             }
         }
 
@@ -29,7 +29,7 @@ namespace DevExpress.XtraPrinting.Control
 
         private void OnPagesChanged(object sender, System.EventArgs e)
         {
-            if (InvokeRequired) BeginInvoke(new System.Action(() => ShowPages(_printingSystem.ReportPages)));
+            if (InvokeRequired && IsHandleCreated) BeginInvoke(new System.Action(() => ShowPages(_printingSystem.ReportPages)));
             else ShowPages(_printingSystem.ReportPages);
         }
 

@@ -73,8 +73,7 @@ namespace DevExpress.XtraReports.UI
 
         private List<ReportPage> EnsurePages()
         {
-            if (Pages.Count == 0) CreateDocument();
-            return Pages;
+            return Render();
         }
 
         internal List<ReportPage> Render()
@@ -136,16 +135,19 @@ namespace DevExpress.XtraReports.UI
                     foreach (XRTableRow row in table.Rows)
                     {
                         List<DrawItem> items = new List<DrawItem>();
-                        float x = table.Left;
+                        float x = table.Left, height = row.Height;
+                        foreach (XRTableCell cell in row.Cells)
+                            if (!string.IsNullOrEmpty(cell.Text))
+                                height = Math.Max(height, Canvas.TextHeight(cell.Text, FontOf(cell), cell.Width - 2 * (cell.Padding + 2)) + 2 * (cell.Padding + 2));
                         foreach (XRTableCell cell in row.Cells)
                         {
-                            items.Add(Item(cell, x, rowY, cell.Width, row.Height));
+                            items.Add(Item(cell, x, rowY, cell.Width, height));
                             foreach (XRControl inner in cell.Controls)
                                 if (inner.Visible) items.Add(Item(inner, x + inner.Left, rowY + inner.Top, inner.Width, inner.Height));
                             x += cell.Width;
                         }
                         blocks.Add(new KeyValuePair<float, List<DrawItem>>(rowY, items));
-                        rowY += row.Height;
+                        rowY += height;
                     }
                     shift += rowY - (c.Top + shift) - c.Height;
                 }
@@ -300,7 +302,6 @@ namespace DevExpress.XtraReports.UI
         /// <summary>The print dialog, then the pages to the chosen printer.</summary>
         public void PrintDialog()
         {
-            CreateDocument();
             using (PrintDocument doc = CreatePrintDocument())
             using (PrintDialog dialog = new PrintDialog { Document = doc, UseEXDialog = true })
                 if (dialog.ShowDialog() == DialogResult.OK) doc.Print();
@@ -308,12 +309,12 @@ namespace DevExpress.XtraReports.UI
 
         public void Print()
         {
-            CreateDocument();
             using (PrintDocument doc = CreatePrintDocument()) doc.Print();
         }
 
         internal PrintDocument CreatePrintDocument()
         {
+            List<ReportPage> pages = Render();
             PrintDocument doc = new PrintDocument();
             doc.DefaultPageSettings.Landscape = Landscape;
             doc.DefaultPageSettings.Margins = Margins;
@@ -322,8 +323,8 @@ namespace DevExpress.XtraReports.UI
             doc.PrintPage += (s, e) =>
             {
                 e.Graphics.PageUnit = GraphicsUnit.Display;
-                Pages[index++].Draw(e.Graphics);
-                e.HasMorePages = index < Pages.Count;
+                pages[index++].Draw(e.Graphics);
+                e.HasMorePages = index < pages.Count;
             };
             return doc;
         }
@@ -331,12 +332,11 @@ namespace DevExpress.XtraReports.UI
         /// <summary>A window showing the pages.</summary>
         public void ShowPreviewDialog()
         {
-            CreateDocument();
             using (Form form = new Form { Text = "Preview", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
             {
                 DevExpress.XtraPrinting.Control.PrintControl view = new DevExpress.XtraPrinting.Control.PrintControl { Dock = DockStyle.Fill };
                 form.Controls.Add(view);
-                view.ShowPages(Pages);
+                view.ShowPages(Render());
                 form.ShowDialog();
             }
         }
@@ -382,6 +382,14 @@ namespace DevExpress.XtraReports.UI
         public abstract void Fill(RectangleF r, Color color);
         public abstract void Line(Color color, float x1, float y1, float x2, float y2);
         public abstract void Picture(Image image, RectangleF r);
+
+        private static readonly Canvas Measurer = new GdiCanvas(Graphics.FromImage(new Bitmap(1, 1)));
+
+        /// <summary>The height a text takes when wrapped to a width.</summary>
+        public static float TextHeight(string text, Font font, float width)
+        {
+            lock (Measurer) return Wrap(Measurer, text, font, width).Count * Measurer.LineHeight(font);
+        }
 
         public static void Draw(Canvas c, DrawItem i)
         {
