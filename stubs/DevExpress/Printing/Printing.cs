@@ -48,7 +48,7 @@ namespace DevExpress.XtraPrinting
 
         /// <summary>The document the last CreateDocument built, and the page layout it was built for.</summary>
         public ExportTable Document { get; internal set; }
-        internal XtraPageSettings DocumentPage { get; set; } = new XtraPageSettings();
+        public XtraPageSettings DocumentPage { get; set; } = new XtraPageSettings();
 
         public void BeginInit() { }
         public void EndInit() { }
