@@ -304,7 +304,11 @@ namespace DevExpress.XtraReports.UI
         {
             using (PrintDocument doc = CreatePrintDocument())
             using (PrintDialog dialog = new PrintDialog { Document = doc, UseEXDialog = true })
-                if (dialog.ShowDialog() == DialogResult.OK) doc.Print();
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    if (doc.PrinterSettings.IsValid) doc.Print();
+                    else MessageBox.Show("No printers are installed.", "Print", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
         }
 
         public void Print()
@@ -335,7 +339,10 @@ namespace DevExpress.XtraReports.UI
             using (Form form = new Form { Text = "Preview", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
             {
                 DevExpress.XtraPrinting.Control.PrintControl view = new DevExpress.XtraPrinting.Control.PrintControl { Dock = DockStyle.Fill };
+                Button close = new Button { Text = "Close", Dock = DockStyle.Top, DialogResult = DialogResult.Cancel };
                 form.Controls.Add(view);
+                form.Controls.Add(close);
+                form.CancelButton = close;
                 view.ShowPages(Render());
                 form.ShowDialog();
             }
