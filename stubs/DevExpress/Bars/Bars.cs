@@ -324,7 +324,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (_form == null || _initializing) return;
-            foreach (BarItem item in Items) item.Manager = this;
+            foreach (BarItem item in Items) { item.Manager = this; item.Views.Clear(); }
             foreach (Bar bar in Bars)
             {
                 bar.Manager = this;
