@@ -76,7 +76,7 @@ namespace DevExpress.XtraExport
                             return new ExportCell
                             {
                                 Text = c.GetDisplayText(value), Value = value,
-                                Appearance = view.GetCellAppearance(r.Handle, c),
+                                Appearance = view.GetCellAppearance(r.Handle, c, false),
                                 Image = (c.ColumnEdit as RepositoryItemImageComboBox)?.GetImage(value)
                             };
                         }).ToArray()

@@ -141,11 +141,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event FilterPopupListBoxEventHandler ShowFilterPopupListBox;
         public event CustomFilterDialogEventHandler CustomFilterDialog;
 
-        /// <summary>The appearance of a data cell: even rows, format conditions, then the RowCellStyle handlers.</summary>
-        public AppearanceObject GetCellAppearance(int rowHandle, GridColumn column)
+        /// <summary>The appearance of a data cell: even rows (on screen), format conditions, then the RowCellStyle handlers.</summary>
+        public AppearanceObject GetCellAppearance(int rowHandle, GridColumn column, bool onScreen = true)
         {
             var appearance = new AppearanceObject();
-            if (OptionsView.EnableAppearanceEvenRow && rowHandle % 2 == 1) appearance.Combine(Appearance.EvenRow);
+            if (onScreen && OptionsView.EnableAppearanceEvenRow && rowHandle % 2 == 1) appearance.Combine(Appearance.EvenRow);
             appearance.Combine(column.AppearanceCell);
             var row = GetDataRow(rowHandle);
             foreach (var c in FormatConditions)
@@ -392,7 +392,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - image.Height) / 2);
             TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font,
                 new Rectangle(e.CellBounds.X + image.Width + 4, e.CellBounds.Y, e.CellBounds.Width - image.Width - 4, e.CellBounds.Height),
-                e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
             e.Handled = true;
         }
 

@@ -3,6 +3,7 @@
 // shown rows on pages and sends them through the Windows Forms print, page setup and preview.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -75,21 +76,28 @@ namespace DevExpress.XtraPrinting
         }
 
         /// <summary>How many pages the current document takes.</summary>
-        public int PageCount
+        public int PageCount { get { return RenderPages().Count; } }
+
+        /// <summary>The pages of the current document drawn as images, one pixel a hundredth of an inch.</summary>
+        public List<Bitmap> RenderPages()
         {
-            get
+            var pages = new List<Bitmap>();
+            var area = PageRect(DocumentPage);
+            var size = PaperSizeOf(DocumentPage.PaperKind);
+            _nextRow = 0;
+            bool more = Document != null;
+            while (more)
             {
-                if (Document == null) return 0;
-                using (var bmp = new Bitmap(10, 10))
-                using (var g = Graphics.FromImage(bmp))
+                var page = new Bitmap(DocumentPage.Landscape ? size.Height : size.Width, DocumentPage.Landscape ? size.Width : size.Height);
+                page.SetResolution(100, 100);
+                using (var g = Graphics.FromImage(page))
                 {
-                    g.PageUnit = GraphicsUnit.Display;
-                    int pages = 0;
-                    _nextRow = 0;
-                    while (true) { pages++; if (!DrawPage(g, PageRect(DocumentPage), false)) break; }
-                    return pages;
+                    g.Clear(Color.White);
+                    more = DrawPage(g, area);
                 }
+                pages.Add(page);
             }
+            return pages;
         }
 
         internal static PaperSize PaperSizeOf(PaperKind kind)
@@ -112,7 +120,7 @@ namespace DevExpress.XtraPrinting
         }
 
         /// <summary>Draws the band and column captions, then rows from the next unprinted one; true while rows remain.</summary>
-        private bool DrawPage(Graphics g, Rectangle area, bool paint = true)
+        private bool DrawPage(Graphics g, Rectangle area)
         {
             var doc = Document ?? new ExportTable();
             int total = doc.Widths.Sum();
@@ -125,30 +133,32 @@ namespace DevExpress.XtraPrinting
             {
                 float rowH = font.GetHeight(g) + 6, y = area.Top;
                 var fmt = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap };
-                Action<float, float, string, Font, Color> cell = (l, r, text, f, back) =>
+                Action<float, float, string, Font, Color, Image, Color> cell = (l, r, text, f, back, image, fore) =>
                 {
                     var rect = new RectangleF(l, y, r - l, rowH);
-                    if (!paint) return;
                     if (!back.IsEmpty) using (var b = new SolidBrush(back)) g.FillRectangle(b, rect);
                     g.DrawRectangle(Pens.Black, rect.X, rect.Y, rect.Width, rect.Height);
-                    g.DrawString(text ?? "", f, Brushes.Black, new RectangleF(rect.X + 2, rect.Y, rect.Width - 4, rect.Height), fmt);
+                    float indent = image == null ? 2 : rowH;
+                    if (image != null) g.DrawImage(image, l + 1, y + 1, rowH - 2, rowH - 2);
+                    using (var brush = new SolidBrush(fore.IsEmpty ? Color.Black : fore))
+                        g.DrawString(text ?? "", f, brush, new RectangleF(rect.X + indent, rect.Y, rect.Width - indent - 2, rect.Height), fmt);
                 };
                 int col = 0;
-                foreach (var band in doc.Bands) { cell(x[col], x[col + band.Value], band.Key, bold, Color.LightGray); col += band.Value; }
+                foreach (var band in doc.Bands) { cell(x[col], x[col + band.Value], band.Key, bold, Color.LightGray, null, Color.Empty); col += band.Value; }
                 if (doc.Bands.Count > 0) y += rowH;
-                for (int i = 0; i < doc.Headers.Count; i++) cell(x[i], x[i + 1], doc.Headers[i], bold, Color.LightGray);
+                for (int i = 0; i < doc.Headers.Count; i++) cell(x[i], x[i + 1], doc.Headers[i], bold, Color.LightGray, null, Color.Empty);
                 y += rowH;
                 while (_nextRow < doc.Rows.Count && y + rowH <= area.Bottom)
                 {
                     var row = doc.Rows[_nextRow++];
-                    if (row.IsGroup) cell(x[0], x[x.Length - 1], row.GroupText, bold, Color.Empty);
+                    if (row.IsGroup) cell(x[0], x[x.Length - 1], row.GroupText, bold, Color.Empty, null, Color.Empty);
                     else
                         for (int i = 0; i < row.Cells.Length; i++)
                         {
                             var c = row.Cells[i];
-                            cell(x[i], x[i + 1], (c.Image != null ? "   " : "") + c.Text, c.Appearance.Options.UseFont && c.Appearance.Font != null ? c.Appearance.Font : font,
-                                c.Appearance.Options.UseBackColor ? c.Appearance.BackColor : Color.Empty);
-                            if (paint && c.Image != null) g.DrawImage(c.Image, x[i] + 1, y + 1, rowH - 2, rowH - 2);
+                            cell(x[i], x[i + 1], c.Text, c.Appearance.Options.UseFont && c.Appearance.Font != null ? c.Appearance.Font : font,
+                                c.Appearance.Options.UseBackColor ? c.Appearance.BackColor : Color.Empty, c.Image,
+                                c.Appearance.Options.UseForeColor ? c.Appearance.ForeColor : Color.Empty);
                         }
                     y += rowH;
                 }
@@ -159,24 +169,20 @@ namespace DevExpress.XtraPrinting
         /// <summary>The page setup dialog over the page settings; they change when the user presses OK.</summary>
         public void PageSetup()
         {
-            var page = new PageSettings { Landscape = PageSettings.Landscape, Margins = (Margins)PageSettings.Margins.Clone(), PaperSize = PaperSizeOf(PageSettings.PaperKind) };
-            using (var dlg = new PageSetupDialog { PageSettings = page, EnableMetric = true, AllowPrinter = false })
-            {
-                if (dlg.ShowDialog() != DialogResult.OK) return;
-                PageSettings.Landscape = page.Landscape;
-                PageSettings.Margins = page.Margins;
-                PageSettings.PaperKind = page.PaperSize.Kind == PaperKind.Custom ? PageSettings.PaperKind : page.PaperSize.Kind;
-            }
+            using (var dlg = new PageSetupForm(PageSettings))
+                if (dlg.ShowDialog() == DialogResult.OK) dlg.Apply(PageSettings);
         }
 
-        /// <summary>The print dialog; the document is printed when the user presses OK.</summary>
+        /// <summary>The print dialog: the document goes to the chosen printer when the user presses OK.</summary>
         public void PrintDlg()
         {
-            using (var doc = CreatePrintDocument())
-            using (var dlg = new PrintDialog { Document = doc, UseEXDialog = true })
-            {
-                if (dlg.ShowDialog() == DialogResult.OK) doc.Print();
-            }
+            using (var dlg = new PrintForm())
+                if (dlg.ShowDialog() == DialogResult.OK)
+                    using (var doc = CreatePrintDocument())
+                    {
+                        doc.PrinterSettings.PrinterName = dlg.PrinterName;
+                        doc.Print();
+                    }
         }
 
         public void Print() { using (var doc = CreatePrintDocument()) doc.Print(); }
@@ -209,13 +215,114 @@ namespace DevExpress.XtraPrinting
         }
     }
 
+    /// <summary>A small dialog of the stand-in: rows of labelled fields over OK and Cancel.</summary>
+    public partial class PrintingDialog : Form
+    {
+        private int _top = 10;
+
+        public PrintingDialog(string caption)
+        {
+            Text = caption.Replace("&", "").TrimEnd('.');
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+        }
+
+        protected T Field<T>(PreviewStringId label, T field) where T : Control { return Field(PreviewLocalizer.GetString(label), field); }
+
+        protected T Field<T>(string label, T field) where T : Control
+        {
+            Controls.Add(new Label { Text = label.Replace("&", "").TrimEnd('.'), Left = 10, Top = _top + 3, Width = 140 });
+            field.SetBounds(155, _top, 150, 20);
+            Controls.Add(field);
+            _top += 28;
+            return field;
+        }
+
+        protected void AddButtons()
+        {
+            var ok = new Button { Text = PreviewLocalizer.GetString(PreviewStringId.Button_Ok), DialogResult = DialogResult.OK, Left = 145, Top = _top + 6, Width = 75 };
+            var cancel = new Button { Text = PreviewLocalizer.GetString(PreviewStringId.Button_Cancel), DialogResult = DialogResult.Cancel, Left = 230, Top = _top + 6, Width = 75 };
+            Controls.Add(ok);
+            Controls.Add(cancel);
+            AcceptButton = ok;
+            CancelButton = cancel;
+            ClientSize = new Size(315, _top + 40);
+        }
+    }
+
+    /// <summary>Paper, orientation and margins (in millimetres).</summary>
+    public partial class PageSetupForm : PrintingDialog
+    {
+        private static readonly PaperKind[] Papers = { PaperKind.A4, PaperKind.A3, PaperKind.Letter, PaperKind.Legal };
+        private readonly ComboBox _paper = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox _orientation = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly NumericUpDown[] _margins = new NumericUpDown[4];
+
+        public PageSetupForm(XtraPageSettings settings) : base(PreviewLocalizer.GetString(PreviewStringId.MenuItem_PageSetup))
+        {
+            foreach (var p in Papers) _paper.Items.Add(p);
+            _paper.SelectedIndex = Math.Max(0, Array.IndexOf(Papers, settings.PaperKind));
+            Field(PreviewStringId.MenuItem_PageSetup, _paper);
+            _orientation.Items.Add(PreviewLocalizer.GetString(PreviewStringId.WMForm_Direction_Vertical).Replace("&", ""));
+            _orientation.Items.Add(PreviewLocalizer.GetString(PreviewStringId.WMForm_Direction_Horizontal).Replace("&", ""));
+            _orientation.SelectedIndex = settings.Landscape ? 1 : 0;
+            Field("", _orientation);
+            var m = settings.Margins;
+            int[] values = { m.Left, m.Right, m.Top, m.Bottom };
+            PreviewStringId[] labels = { PreviewStringId.Margin_LeftMargin, PreviewStringId.Margin_RightMargin, PreviewStringId.Margin_TopMargin, PreviewStringId.Margin_BottomMargin };
+            for (int i = 0; i < 4; i++)
+                _margins[i] = Field(labels[i], new NumericUpDown { Maximum = 100, Value = (decimal)Math.Round(values[i] * 0.254) });
+            AddButtons();
+        }
+
+        public PaperKind Paper { get { return Papers[_paper.SelectedIndex]; } set { _paper.SelectedIndex = Array.IndexOf(Papers, value); } }
+        public bool Landscape { get { return _orientation.SelectedIndex == 1; } set { _orientation.SelectedIndex = value ? 1 : 0; } }
+        public NumericUpDown[] MarginsMillimeters { get { return _margins; } }
+
+        public void Apply(XtraPageSettings settings)
+        {
+            settings.PaperKind = Paper;
+            settings.Landscape = Landscape;
+            int[] v = _margins.Select(n => (int)Math.Round((double)n.Value / 0.254)).ToArray();
+            settings.Margins = new Margins(v[0], v[1], v[2], v[3]);
+        }
+    }
+
+    /// <summary>The printer (of the installed ones) and the number of copies.</summary>
+    public partial class PrintForm : PrintingDialog
+    {
+        private readonly ComboBox _printer = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+
+        public PrintForm() : base(PreviewLocalizer.GetString(PreviewStringId.MenuItem_Print))
+        {
+            foreach (string p in PrinterSettings.InstalledPrinters) _printer.Items.Add(p);
+            if (_printer.Items.Count > 0) _printer.SelectedIndex = 0;
+            Field(PreviewStringId.MenuItem_Print, _printer);
+            AddButtons();
+        }
+
+        public string PrinterName { get { return _printer.SelectedItem as string; } }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (DialogResult == DialogResult.OK && PrinterName == null)
+            {
+                MessageBox.Show(this, PreviewLocalizer.GetString(PreviewStringId.Msg_NeedPrinter), Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Cancel = true;
+            }
+        }
+    }
+
     /// <summary>The print preview window: the pages, with print, page setup, zoom and close buttons.</summary>
     public partial class PrintPreviewFormEx : Form
     {
         private readonly PrintingSystem _ps;
-        private readonly PrintPreviewControl _control = new PrintPreviewControl { Dock = DockStyle.Fill, AutoZoom = true };
+        private readonly FlowLayoutPanel _pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
         private readonly ToolStrip _tools = new ToolStrip();
         private readonly StatusStrip _status = new StatusStrip();
+        private float _zoom = 0.6f;
 
         public PrintPreviewFormEx(PrintingSystem ps)
         {
@@ -224,26 +331,39 @@ namespace DevExpress.XtraPrinting
             StartPosition = FormStartPosition.CenterScreen;
             Text = PreviewLocalizer.GetString(PreviewStringId.PreviewForm_Caption);
             Add(PreviewStringId.TB_TTip_Print, (s, e) => _ps.PrintDlg());
-            Add(PreviewStringId.TB_TTip_PageSetup, (s, e) => { _ps.PageSetup(); });
-            Add(PreviewStringId.TB_TTip_ZoomIn, (s, e) => { _control.AutoZoom = false; _control.Zoom *= 1.25; });
-            Add(PreviewStringId.TB_TTip_ZoomOut, (s, e) => { _control.AutoZoom = false; _control.Zoom /= 1.25; });
+            Add(PreviewStringId.TB_TTip_PageSetup, (s, e) => { _ps.PageSetup(); _ps.DocumentPage = _ps.PageSettings; ShowPages(); });
+            Add(PreviewStringId.TB_TTip_ZoomIn, (s, e) => { _zoom *= 1.25f; ShowPages(); });
+            Add(PreviewStringId.TB_TTip_ZoomOut, (s, e) => { _zoom /= 1.25f; ShowPages(); });
             Add(PreviewStringId.TB_TTip_Close, (s, e) => Close());
-            Controls.Add(_control);
+            Controls.Add(_pages);
             Controls.Add(_tools);
             Controls.Add(_status);
         }
 
         private void Add(PreviewStringId id, EventHandler click)
         {
-            _tools.Items.Add(new ToolStripButton(PreviewLocalizer.GetString(id), null, click) { ToolTipText = PreviewLocalizer.GetString(id) });
+            _tools.Items.Add(new ToolStripButton(PreviewLocalizer.GetString(id), null, click));
+        }
+
+        /// <summary>The shown pages.</summary>
+        public List<PictureBox> Pages { get { return _pages.Controls.OfType<PictureBox>().ToList(); } }
+
+        private void ShowPages()
+        {
+            foreach (Control c in _pages.Controls.OfType<PictureBox>().ToList()) { c.Dispose(); }
+            _pages.Controls.Clear();
+            var pages = _ps.RenderPages();
+            foreach (var page in pages)
+                _pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.Zoom, Margin = new Padding(10),
+                    Size = new Size((int)(page.Width * _zoom), (int)(page.Height * _zoom)) });
+            _status.Items.Clear();
+            _status.Items.Add(PreviewLocalizer.GetString(PreviewStringId.SB_TotalPageNo) + " " + pages.Count);
         }
 
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            _control.Document = _ps.CreatePrintDocument();
-            _status.Items.Clear();
-            _status.Items.Add(string.Format("{0}: {1}", PreviewLocalizer.GetString(PreviewStringId.SB_TotalPageNo), _ps.PageCount));
+            ShowPages();
         }
     }
 }
