@@ -228,9 +228,9 @@ namespace DevExpress.XtraPrinting
             StartPosition = FormStartPosition.CenterParent;
         }
 
-        protected T Field<T>(PreviewStringId label, T field) where T : Control { return Field(PreviewLocalizer.GetString(label), field); }
+        protected T Field<T>(PreviewStringId label, T field) where T : System.Windows.Forms.Control { return Field(PreviewLocalizer.GetString(label), field); }
 
-        protected T Field<T>(string label, T field) where T : Control
+        protected T Field<T>(string label, T field) where T : System.Windows.Forms.Control
         {
             Controls.Add(new Label { Text = label.Replace("&", "").TrimEnd('.'), Left = 10, Top = _top + 3, Width = 140 });
             field.SetBounds(155, _top, 150, 20);
@@ -350,7 +350,7 @@ namespace DevExpress.XtraPrinting
 
         private void ShowPages()
         {
-            foreach (Control c in _pages.Controls.OfType<PictureBox>().ToList()) { c.Dispose(); }
+            foreach (System.Windows.Forms.Control c in _pages.Controls.OfType<PictureBox>().ToList()) { c.Dispose(); }
             _pages.Controls.Clear();
             var pages = _ps.RenderPages();
             foreach (var page in pages)
