@@ -270,6 +270,23 @@ namespace Tests.ReportView
             // the view is back to its screen colours
             Assert.True(View.GetCellAppearance(0, F<GridColumn>(_form, "tvsColumn")).Options.UseBackColor);
             ps.PreviewFormEx.Close();
+
+            // page setup: portrait A4 with 20 mm margins is used by the next document
+            OnDialog(f => f is PageSetupForm, f =>
+            {
+                var dlg = (PageSetupForm)f;
+                dlg.Landscape = false;
+                foreach (var m in dlg.MarginsMillimeters) m.Value = 20;
+                dlg.DialogResult = DialogResult.OK;
+            });
+            Call(_form, "ProtocolPageSetup", null, null);
+            bool printDialogShown = false;
+            OnDialog(f => f is PrintForm, f => { printDialogShown = true; f.DialogResult = DialogResult.Cancel; });
+            Call(_form, "ProtocolPrint", null, null);
+            Assert.True(printDialogShown);
+            Assert.False(ps.DocumentPage.Landscape);
+            Assert.Equal(79, ps.DocumentPage.Margins.Left);
+            Assert.Equal(new Size(827, 1169), ps.RenderPages()[0].Size);
         }
 
         [Fact]

@@ -316,6 +316,7 @@ namespace DevExpress.XtraEditors
             Controls.Add(_box);
             Properties.Items.Changed += (s, e) => Rebuild();
             _box.SelectedIndexChanged += (s, e) => { SelectedIndexChanged?.Invoke(this, e); OnEditValueChanged(); };
+            _box.DropDown += (s, e) => { for (int i = 0; i < _box.Items.Count; i++) _box.Items[i] = Properties.Items[i].Description ?? ""; };
         }
 
         public RepositoryItemImageComboBox Properties { get; } = new RepositoryItemImageComboBox();
