@@ -22,8 +22,27 @@ using OleDb = reportview::System.Data.OleDb;
 namespace Tests.ReportView
 {
     /// <summary>The ReportView window as Main creates it, over databases made through the OleDb replacement in a temporary HOME.</summary>
-    public class ReportViewTests : IDisposable
+    public class ReportViewTests : IDisposable, IClassFixture<ReportViewTests.TempHome>
     {
+        /// <summary>Points the per-user folder at a temporary HOME for this class's tests, then restores it.</summary>
+        public class TempHome : IDisposable
+        {
+            readonly string _saved = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+
+            public TempHome()
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
+                Directory.CreateDirectory(Path.Combine(ReportDir, "Archive"));
+                MakeDb(Path.Combine(ReportDir, "Current.mdb"), Rows);
+            }
+
+            public void Dispose()
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _saved);
+                Directory.Delete(Home, true);
+            }
+        }
+
         static readonly string Home = Path.Combine(Path.GetTempPath(), "reportview-tests-" + Guid.NewGuid().ToString("N"));
         static readonly string ReportDir = Path.Combine(Home, ".config", "BRATAVEX", "Report");
         static readonly DateTime Now = DateTime.Now;
@@ -40,13 +59,6 @@ namespace Tests.ReportView
 
         readonly CultureInfo _culture = Thread.CurrentThread.CurrentUICulture;
         FormV _form;
-
-        static ReportViewTests()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
-            Directory.CreateDirectory(Path.Combine(ReportDir, "Archive"));
-            MakeDb(Path.Combine(ReportDir, "Current.mdb"), Rows);
-        }
 
         public ReportViewTests()
         {
