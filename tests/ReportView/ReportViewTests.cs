@@ -298,7 +298,7 @@ namespace Tests.ReportView
             Assert.True(printDialogShown);
             Assert.False(ps.DocumentPage.Landscape);
             Assert.Equal(79, ps.DocumentPage.Margins.Left);
-            Assert.Equal(new Size(827, 1169), ps.RenderPages()[0].Size);
+            Assert.Equal(new Size(827, 1169), ps.RenderPage(0).Size);
         }
 
         [Fact]

@@ -39,7 +39,6 @@ namespace DevExpress.XtraPrinting
     public partial class PrintingSystem : Component, ISupportInitialize
     {
         private PrintPreviewFormEx _preview;
-        private int _nextRow;
 
         public PrintingSystem() { }
         public PrintingSystem(IContainer container) { container?.Add(this); }
@@ -67,37 +66,48 @@ namespace DevExpress.XtraPrinting
         public PrintDocument CreatePrintDocument()
         {
             var doc = new PrintDocument();
+            int page = 0;
             doc.DefaultPageSettings.Landscape = DocumentPage.Landscape;
             doc.DefaultPageSettings.Margins = DocumentPage.Margins;
             doc.DefaultPageSettings.PaperSize = PaperSizeOf(DocumentPage.PaperKind);
-            doc.BeginPrint += (s, e) => _nextRow = 0;
-            doc.PrintPage += (s, e) => e.HasMorePages = DrawPage(e.Graphics, PageRect(DocumentPage));
+            doc.BeginPrint += (s, e) => page = 0;
+            doc.PrintPage += (s, e) => { DrawPage(e.Graphics, page++); e.HasMorePages = page < PageCount; };
             return doc;
         }
 
-        /// <summary>How many pages the current document takes.</summary>
-        public int PageCount { get { return RenderPages().Count; } }
+        private const float RowHeight = 17f, FontSize = 7f;
 
-        /// <summary>The pages of the current document drawn as images, one pixel a hundredth of an inch.</summary>
-        public List<Bitmap> RenderPages()
+        private int HeaderRows { get { return Document != null && Document.Bands.Count > 0 ? 2 : 1; } }
+
+        private int RowsPerPage { get { return Math.Max(1, (int)(PageRect(DocumentPage).Height / RowHeight) - HeaderRows); } }
+
+        /// <summary>How many pages the current document takes.</summary>
+        public int PageCount
         {
-            var pages = new List<Bitmap>();
-            var area = PageRect(DocumentPage);
-            var size = PaperSizeOf(DocumentPage.PaperKind);
-            _nextRow = 0;
-            bool more = Document != null;
-            while (more)
+            get { return Document == null ? 0 : Math.Max(1, (Document.Rows.Count + RowsPerPage - 1) / RowsPerPage); }
+        }
+
+        /// <summary>The size of a page in hundredths of an inch.</summary>
+        public Size PageSize
+        {
+            get
             {
-                var page = new Bitmap(DocumentPage.Landscape ? size.Height : size.Width, DocumentPage.Landscape ? size.Width : size.Height);
-                page.SetResolution(100, 100);
-                using (var g = Graphics.FromImage(page))
-                {
-                    g.Clear(Color.White);
-                    more = DrawPage(g, area);
-                }
-                pages.Add(page);
+                var size = PaperSizeOf(DocumentPage.PaperKind);
+                return DocumentPage.Landscape ? new Size(size.Height, size.Width) : new Size(size.Width, size.Height);
             }
-            return pages;
+        }
+
+        /// <summary>A page of the current document drawn as an image, one pixel a hundredth of an inch.</summary>
+        public Bitmap RenderPage(int index)
+        {
+            var page = new Bitmap(PageSize.Width, PageSize.Height);
+            page.SetResolution(100, 100);
+            using (var g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                DrawPage(g, index);
+            }
+            return page;
         }
 
         internal static PaperSize PaperSizeOf(PaperKind kind)
@@ -119,19 +129,20 @@ namespace DevExpress.XtraPrinting
             return new Rectangle(m.Left, m.Top, Math.Max(100, w - m.Left - m.Right), Math.Max(100, h - m.Top - m.Bottom));
         }
 
-        /// <summary>Draws the band and column captions, then rows from the next unprinted one; true while rows remain.</summary>
-        private bool DrawPage(Graphics g, Rectangle area)
+        /// <summary>Draws the band and column captions, then the rows of the page (units: hundredths of an inch).</summary>
+        public void DrawPage(Graphics g, int index)
         {
+            var area = PageRect(DocumentPage);
             var doc = Document ?? new ExportTable();
             int total = doc.Widths.Sum();
             float scale = total > area.Width ? (float)area.Width / total : 1f;
             var x = new float[doc.Widths.Count + 1];
             x[0] = area.Left;
             for (int i = 0; i < doc.Widths.Count; i++) x[i + 1] = x[i] + doc.Widths[i] * scale;
-            using (var font = new Font(FontFamily.GenericSansSerif, 7f))
+            using (var font = new Font(FontFamily.GenericSansSerif, FontSize))
             using (var bold = new Font(font, FontStyle.Bold))
             {
-                float rowH = font.GetHeight(g) + 6, y = area.Top;
+                float rowH = RowHeight, y = area.Top;
                 var fmt = new StringFormat { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter, FormatFlags = StringFormatFlags.NoWrap };
                 Action<float, float, string, Font, Color, Image, Color> cell = (l, r, text, f, back, image, fore) =>
                 {
@@ -148,9 +159,9 @@ namespace DevExpress.XtraPrinting
                 if (doc.Bands.Count > 0) y += rowH;
                 for (int i = 0; i < doc.Headers.Count; i++) cell(x[i], x[i + 1], doc.Headers[i], bold, Color.LightGray, null, Color.Empty);
                 y += rowH;
-                while (_nextRow < doc.Rows.Count && y + rowH <= area.Bottom)
+                for (int r = index * RowsPerPage; r < Math.Min(doc.Rows.Count, (index + 1) * RowsPerPage); r++)
                 {
-                    var row = doc.Rows[_nextRow++];
+                    var row = doc.Rows[r];
                     if (row.IsGroup) cell(x[0], x[x.Length - 1], row.GroupText, bold, Color.Empty, null, Color.Empty);
                     else
                         for (int i = 0; i < row.Cells.Length; i++)
@@ -163,7 +174,6 @@ namespace DevExpress.XtraPrinting
                     y += rowH;
                 }
             }
-            return _nextRow < doc.Rows.Count;
         }
 
         /// <summary>The page setup dialog over the page settings; they change when the user presses OK.</summary>
@@ -346,18 +356,23 @@ namespace DevExpress.XtraPrinting
         }
 
         /// <summary>The shown pages.</summary>
-        public List<PictureBox> Pages { get { return _pages.Controls.OfType<PictureBox>().ToList(); } }
+        public List<Panel> Pages { get { return _pages.Controls.OfType<Panel>().ToList(); } }
 
+        /// <summary>One white panel per page, each drawing its page when painted.</summary>
         private void ShowPages()
         {
-            foreach (System.Windows.Forms.Control c in _pages.Controls.OfType<PictureBox>().ToList()) { c.Dispose(); }
+            foreach (var c in Pages) c.Dispose();
             _pages.Controls.Clear();
-            var pages = _ps.RenderPages();
-            foreach (var page in pages)
-                _pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.Zoom, Margin = new Padding(10),
-                    Size = new Size((int)(page.Width * _zoom), (int)(page.Height * _zoom)) });
+            var size = _ps.PageSize;
+            for (int i = 0; i < _ps.PageCount; i++)
+            {
+                int index = i;
+                var page = new Panel { BackColor = Color.White, Margin = new Padding(10), Size = new Size((int)(size.Width * _zoom), (int)(size.Height * _zoom)) };
+                page.Paint += (s, e) => { e.Graphics.ScaleTransform(_zoom, _zoom); _ps.DrawPage(e.Graphics, index); };
+                _pages.Controls.Add(page);
+            }
             _status.Items.Clear();
-            _status.Items.Add(PreviewLocalizer.GetString(PreviewStringId.SB_TotalPageNo) + " " + pages.Count);
+            _status.Items.Add(PreviewLocalizer.GetString(PreviewStringId.SB_TotalPageNo) + " " + _ps.PageCount);
         }
 
         protected override void OnShown(EventArgs e)
