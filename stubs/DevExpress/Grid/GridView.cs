@@ -455,13 +455,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                     right = Math.Max(right, x0 + grid.Columns[i].Width);
                 }
                 if (left >= right) continue;
-                var r = new Rectangle(left, 0, right - left - 1, BandPanelHeight(sender) - 1);
+                var r = new Rectangle(left, 0, right - left - 1, ((Control)sender).Height - 1);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
                 TextRenderer.DrawText(e.Graphics, band.Caption, grid.Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
 
-        private static int BandPanelHeight(object panel) { return ((Control)panel).Height; }
     }
 }
 
