@@ -95,13 +95,11 @@ namespace DevExpress.XtraBars
         public string Name { get; set; } = "";
         public int Id { get; set; }
         public Guid CategoryGuid { get; set; }
-        public string Hint { get; set; }
         public Image Glyph { get; set; }
         public Image GlyphDisabled { get; set; }
         public Image LargeGlyph { get; set; }
         public Image LargeGlyphDisabled { get; set; }
         public Image LargeGlyphHot { get; set; }
-        public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemCaptionAlignment CaptionAlignment { get; set; }

@@ -37,7 +37,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
     }
 
     public partial class EditorButtonCollection : List<EditorButton>
@@ -79,16 +78,15 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         public event ButtonPressedEventHandler ButtonClick;
+
+        /// <summary>Raised by the editor (or grid cell) showing the button when it is clicked.</summary>
+        internal void OnButtonClick(EditorButton button) { ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button)); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public string Name { get; set; }
-
-        public void PerformButtonClick(EditorButton button) { ButtonClick?.Invoke(this, new ButtonPressedEventArgs(button)); }
     }
 
     public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        public decimal MinValue { get; set; }
-        public decimal MaxValue { get; set; }
     }
 
     public partial class RepositoryItemComboBox : RepositoryItemButtonEdit
@@ -168,8 +166,6 @@ namespace DevExpress.XtraEditors
                 OnEditValueChanged();
             }
         }
-
-        public DateTime DateTime { get { return _picker.Value; } set { EditValue = value; } }
     }
 }
 

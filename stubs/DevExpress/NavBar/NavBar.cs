@@ -35,9 +35,6 @@ namespace DevExpress.XtraNavBar
         public event NavBarLinkEventHandler LinkClicked;
         public string Name { get; set; } = "";
         public string Caption { get; set; } = "";
-        public string Hint { get; set; }
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
 
         public bool Enabled
         {
@@ -62,7 +59,6 @@ namespace DevExpress.XtraNavBar
     {
         public string Name { get; set; } = "";
         public string Caption { get; set; } = "";
-        public string Hint { get; set; }
         public bool Expanded { get; set; }
         public int GroupClientHeight { get; set; } = 100;
         public NavBarGroupStyle GroupStyle { get; set; }

@@ -24,8 +24,7 @@ namespace DevExpress.XtraPrinting.Control
             }
         }
 
-        /// <summary>The page pictures shown, top to bottom.</summary>
-        public List<PictureBox> PageViews { get; } = new List<PictureBox>();
+        private readonly List<PictureBox> PageViews = new List<PictureBox>();
 
         private void OnPagesChanged(object sender, System.EventArgs e)
         {

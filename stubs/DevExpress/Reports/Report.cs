@@ -24,7 +24,6 @@ namespace DevExpress.XtraReports.UI
 
     public partial class XRLabel : XRControl
     {
-        public bool Multiline { get; set; } = true;
     }
 
     /// <summary>A horizontal strip of the report holding controls.</summary>
@@ -50,9 +49,7 @@ namespace DevExpress.XtraReports.UI
         private readonly List<Band> _items = new List<Band>();
         public int Count { get { return _items.Count; } }
         public Band this[BandKind kind] { get { return _items.Find(b => b.BandKind == kind); } }
-        public Band this[int index] { get { return _items[index]; } }
         public void Add(Band band) { _items.Add(band); }
-        public void AddRange(Band[] bands) { _items.AddRange(bands); }
         public void Remove(Band band) { _items.Remove(band); }
         public void Clear() { _items.Clear(); }
         public IEnumerator<Band> GetEnumerator() { return _items.GetEnumerator(); }
@@ -77,10 +74,6 @@ namespace DevExpress.XtraReports.UI
         private readonly List<XRControlStyle> _items = new List<XRControlStyle>();
         public int Count { get { return _items.Count; } }
         public XRControlStyle this[string name] { get { return _items.Find(s => s.Name == name); } }
-        public XRControlStyle this[int index] { get { return _items[index]; } }
-        public void Add(XRControlStyle style) { XRControlStyle old = this[style.Name]; if (old != null) _items.Remove(old); _items.Add(style); }
-        public void Remove(XRControlStyle style) { _items.Remove(style); }
-        public void Clear() { _items.Clear(); }
         public IEnumerator<XRControlStyle> GetEnumerator() { return _items.GetEnumerator(); }
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
@@ -140,7 +133,6 @@ namespace DevExpress.XtraReports.UI
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public bool Landscape { get; set; }
-        public string Name { get; set; } = "";
         public ExportOptions ExportOptions { get; } = new ExportOptions();
 
         public PrintingSystem PrintingSystem

@@ -254,8 +254,6 @@ namespace DevExpress.XtraReports.UI
             using (FileStream s = File.Create(path)) book.Write(s);
         }
 
-        public void ExportToXls(string path) { ExportToXls(path, new XlsExportOptions()); }
-
         /// <summary>Writes the pages' text lines into an RTF document, cells tab-separated.</summary>
         public void ExportToRtf(string path)
         {
@@ -309,11 +307,6 @@ namespace DevExpress.XtraReports.UI
                     if (doc.PrinterSettings.IsValid) doc.Print();
                     else MessageBox.Show("No printers are installed.", "Print", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-        }
-
-        public void Print()
-        {
-            using (PrintDocument doc = CreatePrintDocument()) doc.Print();
         }
 
         internal PrintDocument CreatePrintDocument()

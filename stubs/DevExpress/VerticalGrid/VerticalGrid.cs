@@ -45,9 +45,6 @@ namespace DevExpress.XtraVerticalGrid
 
         public object DataSource { get { return _dataSource; } set { _dataSource = value; Build(); } }
 
-        /// <summary>The editor shown for a row, by field name.</summary>
-        public Control GetEditor(string fieldName) { return Controls[fieldName]; }
-
         private void Build()
         {
             Controls.Clear();
@@ -59,7 +56,6 @@ namespace DevExpress.XtraVerticalGrid
             {
                 string field = row.Properties.FieldName;
                 Control editor = Editor(row.Properties.RowEdit, record, field);
-                editor.Name = field;
                 editor.Dock = DockStyle.Fill;
                 Controls.Add(new Label { Text = row.Properties.Caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft }, 0, RowCount);
                 Controls.Add(editor, 1, RowCount);
