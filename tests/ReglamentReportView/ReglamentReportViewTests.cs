@@ -211,7 +211,7 @@ namespace Tests.ReglamentReportView
         }
 
         [Fact]
-        public void FileOfAnotherKindGivesItsMessage()
+        public void FileOfAnotherKindOrBrokenReportGivesItsMessage()
         {
             Open("");
             string txt = Path.Combine(_dir, "notes.txt");
@@ -221,6 +221,15 @@ namespace Tests.ReglamentReportView
                 Call(_form, "OpenOwnFile", txt);
                 Assert.Equal(new[] { "Ошибка открытия файла|OK " }, closer.Seen);
             }
+            string broken = Path.Combine(_dir, "broken.rrep");
+            File.WriteAllText(broken, "not a report");
+            using (ModalCloser closer = new ModalCloser())
+            {
+                Call(_form, "OpenOwnFile", broken);
+                Assert.Equal(new[] { "Ошибка открытия файла|OK " }, closer.Seen);
+            }
+            Assert.Equal("", Field<string>("_filePath"));
+            Assert.False(Field<BarButtonItem>("printButtonItem").Enabled);
         }
 
         [Fact]
