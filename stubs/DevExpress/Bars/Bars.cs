@@ -371,7 +371,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A context menu of item links, shown at a screen point.</summary>
+    /// <summary>A context menu of item links (built by the designer; shown by its owner).</summary>
     public partial class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { LinksPersistInfo = new LinksInfo(this); }
@@ -382,12 +382,5 @@ namespace DevExpress.XtraBars
         public List<BarItemLink> ItemLinks { get; } = new List<BarItemLink>();
         public void BeginInit() { }
         public void EndInit() { }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            ContextMenuStrip menu = new ContextMenuStrip();
-            BarManager.FillItems(menu.Items, ItemLinks, true);
-            menu.Show(screenPoint);
-        }
     }
 }
