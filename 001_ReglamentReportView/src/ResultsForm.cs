@@ -19,6 +19,7 @@ namespace ReglamentReportView {
 			InitializeComponent();
 			_table = table;
 			_resultsEditorGridControl.DataSource = _table;
+			gridControl2.DataSource = _table;
 			// Picture rows (Type '6') share the table with result rows, so this filter keeps them
 			// out of the results grid and the filter below shows only them in the picture grid.
 			_typeGridColumn.FilterInfo = new ColumnFilterInfo("[Type]!='6'", "");

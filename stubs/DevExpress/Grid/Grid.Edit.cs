@@ -1,0 +1,63 @@
+// Stand-in for the DevExpress grid (DevExpress.XtraGrid), members the results editor needs: cells of a
+// column whose editor is a button edit show its button at their right end; a click on it raises the
+// repository item's ButtonClick with that cell focused; CloseEditor ends a cell edit. Written from this project's callers only.
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public partial class GridControl
+    {
+        private const int EditorButtonWidth = 20;
+        private bool _editorButtonsHooked;
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (_editorButtonsHooked) return;
+            _editorButtonsHooked = true;
+            Grid.CellPainting += Grid_PaintEditorButton;
+            Grid.CellMouseClick += Grid_ClickEditorButton;
+        }
+
+        /// <summary>The button edit item of a shown column, or null for any other editor.</summary>
+        private RepositoryItemButtonEdit ButtonEditOf(int columnIndex)
+        {
+            var view = MainView as GridView;
+            var columns = view == null ? null : view.GetVisibleColumns();
+            if (columns == null || columnIndex < 0 || columnIndex >= columns.Count) return null;
+            var item = columns[columnIndex].ColumnEdit as RepositoryItemButtonEdit;
+            return item != null && item.GetType() == typeof(RepositoryItemButtonEdit) ? item : null;
+        }
+
+        private void Grid_PaintEditorButton(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.Handled || e.RowIndex < 0 || ButtonEditOf(e.ColumnIndex) == null) return;
+            e.Paint(e.CellBounds, DataGridViewPaintParts.All);
+            var button = new Rectangle(e.CellBounds.Right - EditorButtonWidth - 1, e.CellBounds.Top + 1, EditorButtonWidth, e.CellBounds.Height - 3);
+            ControlPaint.DrawButton(e.Graphics, button, ButtonState.Normal);
+            TextRenderer.DrawText(e.Graphics, "...", Font, button, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            e.Handled = true;
+        }
+
+        private void Grid_ClickEditorButton(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var item = ButtonEditOf(e.ColumnIndex);
+            if (item == null || e.RowIndex < 0 || e.X < Grid.Columns[e.ColumnIndex].Width - EditorButtonWidth) return;
+            Grid.EndEdit();
+            Grid.CurrentCell = Grid[e.ColumnIndex, e.RowIndex];
+            item.PerformButtonClick(item.Buttons.Count > 0 ? item.Buttons[0] : null);
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class GridView
+    {
+        /// <summary>Ends the edit of the focused cell, keeping the typed value.</summary>
+        public void CloseEditor() { GridControl?.Grid.EndEdit(); }
+    }
+}
