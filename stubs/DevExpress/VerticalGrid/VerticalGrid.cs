@@ -80,7 +80,7 @@ namespace DevExpress.XtraVerticalGrid
             if (item is RepositoryItemTimeEdit time)
             {
                 TextBox box = new TextBox { Text = value is TimeSpan t ? DateTime.Today.Add(t).ToString("HH:mm") : value.ToString() };
-                box.Validated += (s, e) =>
+                box.TextChanged += (s, e) =>
                 {
                     DateTime parsed;
                     if (DateTime.TryParseExact(box.Text, "H:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out parsed))
