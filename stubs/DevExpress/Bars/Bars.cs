@@ -95,13 +95,11 @@ namespace DevExpress.XtraBars
         public string Name { get; set; } = "";
         public int Id { get; set; }
         public Guid CategoryGuid { get; set; }
-        public string Hint { get; set; }
         public Image Glyph { get; set; }
         public Image GlyphDisabled { get; set; }
         public Image LargeGlyph { get; set; }
         public Image LargeGlyphDisabled { get; set; }
         public Image LargeGlyphHot { get; set; }
-        public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemCaptionAlignment CaptionAlignment { get; set; }
@@ -324,7 +322,7 @@ namespace DevExpress.XtraBars
         internal void Rebuild()
         {
             if (_form == null || _initializing) return;
-            foreach (BarItem item in Items) item.Manager = this;
+            foreach (BarItem item in Items) { item.Manager = this; item.Views.Clear(); }
             foreach (Bar bar in Bars)
             {
                 bar.Manager = this;
@@ -373,7 +371,7 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>A context menu of item links, shown at a screen point.</summary>
+    /// <summary>A context menu of item links (built by the designer; shown by its owner).</summary>
     public partial class PopupMenu : Component, ISupportInitialize
     {
         public PopupMenu() { LinksPersistInfo = new LinksInfo(this); }
@@ -384,12 +382,5 @@ namespace DevExpress.XtraBars
         public List<BarItemLink> ItemLinks { get; } = new List<BarItemLink>();
         public void BeginInit() { }
         public void EndInit() { }
-
-        public void ShowPopup(Point screenPoint)
-        {
-            ContextMenuStrip menu = new ContextMenuStrip();
-            BarManager.FillItems(menu.Items, ItemLinks, true);
-            menu.Show(screenPoint);
-        }
     }
 }

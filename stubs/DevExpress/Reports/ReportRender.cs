@@ -254,8 +254,6 @@ namespace DevExpress.XtraReports.UI
             using (FileStream s = File.Create(path)) book.Write(s);
         }
 
-        public void ExportToXls(string path) { ExportToXls(path, new XlsExportOptions()); }
-
         /// <summary>Writes the pages' text lines into an RTF document, cells tab-separated.</summary>
         public void ExportToRtf(string path)
         {
@@ -304,12 +302,11 @@ namespace DevExpress.XtraReports.UI
         {
             using (PrintDocument doc = CreatePrintDocument())
             using (PrintDialog dialog = new PrintDialog { Document = doc, UseEXDialog = true })
-                if (dialog.ShowDialog() == DialogResult.OK) doc.Print();
-        }
-
-        public void Print()
-        {
-            using (PrintDocument doc = CreatePrintDocument()) doc.Print();
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    if (doc.PrinterSettings.IsValid) doc.Print();
+                    else MessageBox.Show("No printers are installed.", "Print", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
         }
 
         internal PrintDocument CreatePrintDocument()
@@ -335,7 +332,10 @@ namespace DevExpress.XtraReports.UI
             using (Form form = new Form { Text = "Preview", Width = 900, Height = 700, StartPosition = FormStartPosition.CenterParent })
             {
                 DevExpress.XtraPrinting.Control.PrintControl view = new DevExpress.XtraPrinting.Control.PrintControl { Dock = DockStyle.Fill };
+                Button close = new Button { Text = "Close", Dock = DockStyle.Top, DialogResult = DialogResult.Cancel };
                 form.Controls.Add(view);
+                form.Controls.Add(close);
+                form.CancelButton = close;
                 view.ShowPages(Render());
                 form.ShowDialog();
             }
