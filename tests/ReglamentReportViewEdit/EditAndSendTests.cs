@@ -144,11 +144,12 @@ namespace Tests.ReglamentReportViewEdit
             Action<Form, string> edit = (f, button) =>
             {
                 VGridControl grid = Get<VGridControl>(f, "_reportInfoVGridControl");
-                Assert.Equal("09:05", grid.GetEditor("Time").Text);
-                grid.GetEditor("MeasurementMode").Text = "Внеочередные измерения";
-                ((DateTimePicker)grid.GetEditor("Date")).Value = new DateTime(2026, 12, 20);
-                grid.GetEditor("Time").Text = "10:30";
-                grid.GetEditor("TableHeader").Text = "Новая таблица";
+                Func<string, Control> editor = caption => grid.GetControlFromPosition(1, grid.GetRow(grid.Controls.OfType<Label>().First(l => l.Text == caption)));
+                Assert.Equal("09:05", editor("Время").Text);
+                editor("Режим измерений").Text = "Внеочередные измерения";
+                ((DateTimePicker)editor("Дата")).Value = new DateTime(2026, 12, 20);
+                editor("Время").Text = "10:30";
+                editor("Заголовок таблицы").Text = "Новая таблица";
                 Get<SimpleButton>(f, button).PerformClick();
             };
             using (new ModalCloser(f => edit(f, "_cancelSimpleButton"))) info.PerformClick();

@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid
             if (item == null || e.RowIndex < 0 || e.X < Grid.Columns[e.ColumnIndex].Width - EditorButtonWidth) return;
             Grid.EndEdit();
             Grid.CurrentCell = Grid[e.ColumnIndex, e.RowIndex];
-            item.PerformButtonClick(item.Buttons.Count > 0 ? item.Buttons[0] : null);
+            item.OnButtonClick(item.Buttons.Count > 0 ? item.Buttons[0] : null);
         }
     }
 }
