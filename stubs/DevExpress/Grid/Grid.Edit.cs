@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress grid (DevExpress.XtraGrid), members the results editor needs: cells of a
 // column whose editor is a button edit show its button at their right end; a click on it raises the
-// repository item's ButtonClick with that cell focused; CloseEditor ends a cell edit. Written from this project's callers only.
+// repository item's ButtonClick with that cell focused; a right click focuses its row; CloseEditor ends
+// a cell edit. Written from this project's callers only.
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
@@ -20,6 +21,13 @@ namespace DevExpress.XtraGrid
             _editorButtonsHooked = true;
             Grid.CellPainting += Grid_PaintEditorButton;
             Grid.CellMouseClick += Grid_ClickEditorButton;
+            Grid.CellMouseDown += (s, e) =>
+            {
+                // A right click focuses the row under the mouse, so that its context menu acts on it.
+                if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                Grid.EndEdit();
+                Grid.CurrentCell = Grid[e.ColumnIndex, e.RowIndex];
+            };
         }
 
         /// <summary>The button edit item of a shown column, or null for any other editor.</summary>
