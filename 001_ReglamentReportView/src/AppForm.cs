@@ -197,9 +197,8 @@ namespace ReglamentReportView
 							}
 						}
 						ImageComboBoxItem item = new ImageComboBoxItem();
-						// TrimEnd removes any trailing characters from the extension's character
-						// set, not the exact suffix. For example, "Main.repx" becomes "Main".
-						item.Description = fi.Name.TrimEnd(trimmer);
+						// The exact suffix is cut off. For example, "Main.en.repx" becomes "Main".
+						item.Description = fi.Name.Substring(0, fi.Name.Length - trimmer.Length);
 						item.Value = fi.FullName;
 						layoutComboBoxEdit.Properties.Items.Add(item);
 					}
@@ -688,7 +687,7 @@ namespace ReglamentReportView
 					if (fi.Exists) {
 						foreach (object o in layoutComboBoxEdit.Properties.Items) {
 							if (!string.IsNullOrEmpty(o.ToString()) &&
-							    o.ToString().TrimEnd(".repx".ToCharArray()) == fi.Name.TrimEnd(".repx".ToCharArray())) {
+							    ((ImageComboBoxItem)o).Value.ToString() == fi.FullName) {
 								layoutComboBoxEdit.SelectedIndex = layoutComboBoxEdit.Properties.Items.IndexOf(o);
 								break;
 							}

@@ -107,7 +107,7 @@ namespace Bratavex.RemoteReporting
 			// Rewinds so the whole stream is read even if the caller already wrote to it;
 			// disposing the reader also closes the stream.
 			contentStream.Position = 0;
-			using( var sr = new StreamReader( contentStream, Encoding.Default ))
+			using( var sr = new StreamReader( contentStream, Encoding.GetEncoding( 28591 ) ))
 			{
 				content = sr.ReadToEnd();
 			}
@@ -127,9 +127,9 @@ namespace Bratavex.RemoteReporting
 		public static string PrepareForm( Dictionary<string, string> parameters, Dictionary<string, string> file, ref string boundary )
 		{
 			string content = "";
-			// Reads the file from disk with the system default encoding, then builds the same
+			// Reads the file from disk byte for byte (Latin-1), then builds the same
 			// layout as the stream overload.
-			using( var sr = new StreamReader( file[ "FileName" ], Encoding.Default ))
+			using( var sr = new StreamReader( file[ "FileName" ], Encoding.GetEncoding( 28591 ) ))
 			{
 				content = sr.ReadToEnd();
 			}

@@ -368,7 +368,7 @@ namespace Bratavex.RemoteReporting
 
             // создание и установка полей заголовка
             string boundary = string.Empty;
-            byte[] dataToSend = Encoding.Default.GetBytes(Multipart.PrepareForm(userParams, fileFormat, contentStream, ref boundary));
+            byte[] dataToSend = Encoding.GetEncoding(28591).GetBytes(Multipart.PrepareForm(userParams, fileFormat, contentStream, ref boundary));
             _request.ContentType = "multipart/form-data; charset=utf8; boundary=" + boundary;
             _request.ContentLength = dataToSend.Length;
             _request.Proxy = _proxy;
@@ -412,7 +412,7 @@ namespace Bratavex.RemoteReporting
 
             // создание и установка полей заголовка
             string boundary = string.Empty;
-            byte[] dataToSend = Encoding.Default.GetBytes(Multipart.PrepareForm(userParams, fileFormat,  ref boundary));
+            byte[] dataToSend = Encoding.GetEncoding(28591).GetBytes(Multipart.PrepareForm(userParams, fileFormat,  ref boundary));
             _request.ContentType = "multipart/form-data; charset=utf8; boundary=" + boundary;
             _request.ContentLength = dataToSend.Length;
             _request.Proxy = _proxy;

@@ -271,7 +271,7 @@ namespace Tests.ReglamentReportViewEdit
                     AssertKept(Path.Combine(data, "measurings", "1.txt"), records);
                     Assert.DoesNotContain(File.ReadAllLines(Path.Combine(data, "measurings", "1.txt")), l => l.StartsWith("measurings[10]"));
                     // The library reads files as text in the system encoding (UTF-8 under Mono): the bytes are not compared.
-                    Assert.True(File.Exists(Path.Combine(data, "pictures", "1", "Front.png")));
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(_dir, "Front.png")), File.ReadAllBytes(Path.Combine(data, "pictures", "1", "Front.png")));
                     Assert.StartsWith("%PDF", File.ReadAllText(Directory.GetFiles(Path.Combine(data, "measurings", "1")).Single()));
 
                     _form.Dispose();
