@@ -168,7 +168,7 @@ namespace Tests.ReglamentReportViewEdit
         [Fact]
         public void EditTemplateSavesUnderANewNameThatIsListedSelectedAndApplied()
         {
-            string saved = Path.Combine(Application.StartupPath, "Templates", "Мой.repx");
+            string saved = Path.Combine(Application.StartupPath, "Templates", "Мой Fire.repx");
             ImageComboBoxEdit layouts = Get<ImageComboBoxEdit>(_form, "layoutComboBoxEdit");
             layouts.SelectedIndex = layouts.Properties.Items.Cast<DevExpress.XtraEditors.Controls.ImageComboBoxItem>().ToList().FindIndex(i => i.Description == "Standard");
             try
@@ -182,7 +182,7 @@ namespace Tests.ReglamentReportViewEdit
                 }))
                     Call(_form, "editTemplateButton_Click", null, null);
                 Assert.True(File.Exists(saved));
-                Assert.Equal("Мой", layouts.Text);
+                Assert.Equal("Мой Fire", layouts.Text);
                 Assert.Equal(Color.Red.ToArgb(), Report.StyleSheet["EvenRow"].BackColor.ToArgb());
 
                 List<string> question = null;
