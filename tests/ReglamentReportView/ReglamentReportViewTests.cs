@@ -47,14 +47,20 @@ namespace Tests.ReglamentReportView
 
     public class ReglamentReportViewTests : IDisposable
     {
-        private static readonly Assembly App = Assembly.Load("ReglamentReportView");
-        private static readonly string Example = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../001_ReglamentReportView/example/example.xml"));
+        internal static readonly Assembly App = Assembly.Load("ReglamentReportView");
+        internal static readonly string Example = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../001_ReglamentReportView/example/example.xml"));
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "rrv-" + Guid.NewGuid().ToString("N"));
         private Form _form;
 
         static ReglamentReportViewTests()
         {
-            // The program finds Templates and Headers beside the running executable: here the test runner.
+            PlaceTemplatesAndHeaders();
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-RU");
+        }
+
+        /// <summary>The program finds Templates and Headers beside the running executable: here the test runner.</summary>
+        internal static void PlaceTemplatesAndHeaders()
+        {
             foreach (string d in new[] { "Templates", "Headers" })
             {
                 string to = Path.Combine(Application.StartupPath, d);
@@ -62,7 +68,6 @@ namespace Tests.ReglamentReportView
                 foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, d)))
                     File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
             }
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-RU");
         }
 
         public ReglamentReportViewTests()
@@ -81,7 +86,7 @@ namespace Tests.ReglamentReportView
         private static Type OptionsType { get { return App.GetType("ReglamentReportView.Options"); } }
         private static object Opt(string part) { return OptionsType.GetField(part).GetValue(OptionsType.GetProperty("Instance").GetValue(null)); }
 
-        private static object Call(object target, string name, params object[] args)
+        internal static object Call(object target, string name, params object[] args)
         {
             Type t = target as Type ?? target.GetType();
             MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
@@ -104,11 +109,11 @@ namespace Tests.ReglamentReportView
         private string Texts(BandKind kind) { return string.Join("\n", Report.Bands[kind].Controls.Select(c => c.Text)); }
         private string PageText() { return string.Join("\n", Report.PrintingSystem.ReportPages.SelectMany(p => p.Texts)); }
 
-        private string CopyExample()
+        internal static string CopyExample(string dir)
         {
-            string xml = Path.Combine(_dir, "example.xml");
+            string xml = Path.Combine(dir, "example.xml");
             File.Copy(Example, xml);
-            File.Copy(Path.Combine(Path.GetDirectoryName(Example), "Front.png"), Path.Combine(_dir, "Front.png"));
+            File.Copy(Path.Combine(Path.GetDirectoryName(Example), "Front.png"), Path.Combine(dir, "Front.png"));
             return xml;
         }
 
@@ -140,7 +145,7 @@ namespace Tests.ReglamentReportView
         [Fact]
         public void OpenResultsBuildsSortedReportAndRebuildsOnFieldChanges()
         {
-            string xml = CopyExample();
+            string xml = CopyExample(_dir);
             Open(xml);
             DataTable records = Data.Tables["Record"];
             Assert.Equal(new[] { "1", "2", "3", "4", "", "", "5", "6", "7", "", "" }, records.Rows.Cast<DataRow>().Select(r => r[7].ToString()));
@@ -178,7 +183,7 @@ namespace Tests.ReglamentReportView
         [Fact]
         public void SavedReportOpensWithItsFieldsAndSavesInPlace()
         {
-            Open(CopyExample());
+            Open(CopyExample(_dir));
             Field<ImageComboBoxEdit>("headerComboBoxEdit").SelectedIndex = 2;
             dynamic stamp = Field<object>("_stamp");
             stamp.CityName = "Тверь";
@@ -235,7 +240,7 @@ namespace Tests.ReglamentReportView
         [Fact]
         public void ExportsHoldTheReportTextsUnderTheReportTimeName()
         {
-            Open(CopyExample());
+            Open(CopyExample(_dir));
             Assert.Equal("Протокол 2026_12_14 09_05", Call(_form, "ConstructName"));
             string pdf = Path.Combine(_dir, "r.pdf"), xls = Path.Combine(_dir, "r.xls"), rtf = Path.Combine(_dir, "r.rtf");
             Report.ExportToPdf(pdf);
@@ -258,7 +263,7 @@ namespace Tests.ReglamentReportView
         [Fact]
         public void PreviewShowsTheNameInTheFooterOnlyWhenChecked()
         {
-            Open(CopyExample());
+            Open(CopyExample(_dir));
             string footer = null;
             Action<Form> look = f => footer = Report.Bands[BandKind.PageFooter]?.Controls["PageFooterLabel"].Text;
             using (new ModalCloser(look)) Call(_form, "btnPrintPreview_ItemClick", null, null);

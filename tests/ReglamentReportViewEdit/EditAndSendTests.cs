@@ -21,32 +21,23 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraVerticalGrid;
 using Tests.ReglamentReportView;
+using static Tests.ReglamentReportView.ReglamentReportViewTests;
 using Xunit;
 
 namespace Tests.ReglamentReportViewEdit
 {
     public class EditAndSendTests : IDisposable
     {
-        private static readonly Assembly App = Assembly.Load("ReglamentReportView");
-        private static readonly string Example = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../001_ReglamentReportView/example/example.xml"));
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "rrv6-" + Guid.NewGuid().ToString("N"));
         private Form _form;
 
         public EditAndSendTests()
         {
-            // The program lists Templates and reads Headers beside the running executable: the test runner.
-            foreach (string d in new[] { "Templates", "Headers" })
-            {
-                Directory.CreateDirectory(Path.Combine(Application.StartupPath, d));
-                foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, d)))
-                    File.Copy(f, Path.Combine(Application.StartupPath, d, Path.GetFileName(f)), true);
-            }
+            PlaceTemplatesAndHeaders();
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("ru-RU");
             App.GetType("ReglamentReportView.Options").GetMethod("RestoreDefaults").Invoke(null, null);
             Directory.CreateDirectory(_dir);
-            File.Copy(Example, Path.Combine(_dir, "example.xml"));
-            File.Copy(Path.Combine(Path.GetDirectoryName(Example), "Front.png"), Path.Combine(_dir, "Front.png"));
-            _form = (Form)Activator.CreateInstance(App.GetType("ReglamentReportView.AppForm"), Path.Combine(_dir, "example.xml"));
+            _form = (Form)Activator.CreateInstance(App.GetType("ReglamentReportView.AppForm"), CopyExample(_dir));
         }
 
         public void Dispose()
@@ -56,12 +47,6 @@ namespace Tests.ReglamentReportViewEdit
         }
 
         private static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o); }
-
-        private static object Call(object o, string name, params object[] args)
-        {
-            try { return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
 
         private XtraReport Report { get { return Get<XtraReport>(_form, "_report"); } }
         private DataSet Data { get { return Get<DataSet>(_form, "_reportDataSet"); } }
