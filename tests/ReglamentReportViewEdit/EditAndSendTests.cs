@@ -66,6 +66,13 @@ namespace Tests.ReglamentReportViewEdit
 
         private static void SetFocused(GridView view, string field, object value) { view.SetRowCellValue(view.FocusedRowHandle, view.Columns[field], value); }
 
+        /// <summary>Raises a mouse event of the grid's cell (a handler of the grid stand-in's DataGridView).</summary>
+        private static void CellMouse(GridView view, string handler, string field, int row, MouseButtons button)
+        {
+            int column = view.GetVisibleColumns().IndexOf(view.Columns[field]);
+            Call(Get<DataGridView>(view.GridControl, "Grid"), handler, new DataGridViewCellMouseEventArgs(column, row, 5, 5, new MouseEventArgs(button, 1, 0, 0, 0)));
+        }
+
         [Fact]
         public void EditResultsOkRebuildsTheReportCancelLeavesIt()
         {
@@ -87,11 +94,15 @@ namespace Tests.ReglamentReportViewEdit
                 view.SetRowCellValue(0, view.Columns["ResultA"], "0,31");
                 view.SetRowCellValue(0, view.Columns["StatusA"], "2");
                 GridViewMenu menu = Get<GridViewMenu>(f, "_menu");
+                // A right click on the third row, then the grid refreshes after the edits: the rows are added at that row.
+                CellMouse(view, "OnCellMouseDown", "Parameter", 2, MouseButtons.Right);
+                Application.DoEvents();
                 foreach (string kind in new[] { "Моно", "Стерео", "Составной моно", "Составной стерео", "С рисунком" })
                 {
                     ClickMenu(menu, kind);
                     SetFocused(view, "Parameter", kind + " новый");
                 }
+                Assert.Equal("С рисунком новый", view.GetDataRow(2)["Parameter"]);
                 ClickMenu(Get<GridViewMenu>(f, "_pictureMenu"), "Добавить рисунок");
                 SetFocused(pictures, "Parameter", "Новый рисунок");
                 SetFocused(pictures, "ResultA", Path.Combine(_dir, "Front.png"));
@@ -148,6 +159,22 @@ namespace Tests.ReglamentReportViewEdit
             Assert.Contains("Новая таблица", header);
             Assert.Contains("[10:30]", header);
             Assert.Contains("Новая таблица", PageText());
+        }
+
+        [Fact]
+        public void ClickOnThePageFocusesThePreviewWhereCtrlDOpensTheReportInfoEditor()
+        {
+            _form.Show();
+            Control preview = Get<Control>(_form, "_reportPrintControl");
+            Call(preview.Controls[0], "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            for (int i = 0; i < 40 && !preview.Focused; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.True(preview.Focused);
+            // The key then reaches the form's key preview, where the bar manager handles its shortcuts.
+            using (ModalCloser closer = new ModalCloser())
+            {
+                Call(_form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.D));
+                Assert.Contains("Режим измерений", closer.Seen.Single());
+            }
         }
 
         [Fact]
@@ -235,11 +262,21 @@ namespace Tests.ReglamentReportViewEdit
         public void SendReportFromResultsAndFromSavedReportThenServerStopped()
         {
             string data = Path.Combine(_dir, "server"), rrep = Path.Combine(_dir, "saved.rrep");
+            // Status A of the first row chosen from the list its cell drops down.
+            using (new ModalCloser(f =>
+            {
+                GridView view = Get<GridView>(f, "_resultsEditorGridView");
+                CellMouse(view, "OnCellMouseClick", "StatusA", 0, MouseButtons.Left);
+                ToolStripItem[] items = Get<ContextMenuStrip>(view, "_comboItems").Items.Cast<ToolStripItem>().ToArray();
+                Assert.Equal(new[] { "норма", "в пределах допуска", "вне допуска", "не выполнено" }, items.Select(i => i.Text));
+                items[2].PerformClick();
+                Get<SimpleButton>(f, "_okSimpleButton").PerformClick();
+            })) Get<BarLargeButtonItem>(_form, "_editResultsBarLargeButtonItem").PerformClick();
             Report.SaveLayout(rrep);
             string[] records =
             {
                 "name=Протокол 2026_12_14 09_05&measurement_mode=Регламентные измерения&equipment=RFU-0042",
-                Bratavex.RemoteReporting.ReportingCommunicator.StringRecord(0, 101, "0,3±0,03", "0,29", 1),
+                Bratavex.RemoteReporting.ReportingCommunicator.StringRecord(0, 101, "0,3±0,03", "0,29", 2),
                 Bratavex.RemoteReporting.ReportingCommunicator.PictureRecord(1, 102, "1", 0),
                 "measurings[3][parameter_id]=104",
                 Bratavex.RemoteReporting.ReportingCommunicator.StringRecord(5, "1042", "≤10", "12", 2),

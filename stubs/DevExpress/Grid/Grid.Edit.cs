@@ -1,9 +1,11 @@
 // Stand-in for the DevExpress grid (DevExpress.XtraGrid), members the results editor needs: cells of a
 // column whose editor is a button edit show its button at their right end; a click on it raises the
-// repository item's ButtonClick with that cell focused; a right click focuses its row; CloseEditor ends
-// a cell edit. Written from this project's callers only.
+// repository item's ButtonClick with that cell focused; a right click focuses its row; a click on an
+// image combo box cell drops down its items; CloseEditor ends a cell edit. Written from this project's
+// callers only.
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -65,7 +67,29 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public partial class GridView
     {
+        private readonly ContextMenuStrip _comboItems = new ContextMenuStrip();
+
         /// <summary>Ends the edit of the focused cell, keeping the typed value.</summary>
         public void CloseEditor() { GridControl?.Grid.EndEdit(); }
+
+        /// <summary>A click on an editable image combo box cell drops down its items (caption and image); the chosen item's value is stored.</summary>
+        private void Grid_ShowComboItems(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            var shown = ShownRows;
+            if (e.Button != MouseButtons.Left || e.RowIndex < 0 || e.RowIndex >= shown.Count || shown[e.RowIndex].Handle < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= _shownColumns.Count) return;
+            var column = _shownColumns[e.ColumnIndex];
+            var combo = column.ColumnEdit as RepositoryItemImageComboBox;
+            if (combo == null || !IsEditable(column)) return;
+            int handle = shown[e.RowIndex].Handle;
+            _comboItems.Items.Clear();
+            foreach (ImageComboBoxItem item in combo.Items)
+            {
+                object value = item.Value;
+                _comboItems.Items.Add(item.Description, combo.GetImage(value), (s, a) => SetRowCellValue(handle, column, value));
+            }
+            var grid = (DataGridView)sender;
+            var cell = grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            _comboItems.Show(grid, new Point(cell.Left, cell.Bottom));
+        }
     }
 }

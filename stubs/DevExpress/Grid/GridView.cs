@@ -264,18 +264,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Columns.Clear();
             foreach (var c in _shownColumns)
             {
-                bool editable = IsEditable(c);
-                DataGridViewColumn dc;
-                if (editable && c.ColumnEdit is RepositoryItemImageComboBox combo)
-                {
-                    var cc = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing };
-                    foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem i in combo.Items) cc.Items.Add(i.Description ?? "");
-                    dc = cc;
-                }
-                else dc = new DataGridViewTextBoxColumn();
+                DataGridViewColumn dc = new DataGridViewTextBoxColumn();
                 dc.HeaderText = c.Caption + (c.OptionsFilter.AllowFilter ? (c.FilterInfo.IsEmpty ? "  \u25BF" : "  \u25BC") : "");
                 dc.Width = Math.Max(c.MinWidth, c.Width);
-                dc.ReadOnly = !editable;
+                dc.ReadOnly = !IsEditable(c) || c.ColumnEdit is RepositoryItemImageComboBox; // its items drop down on a click
                 dc.SortMode = DataGridViewColumnSortMode.NotSortable;
                 if (c.AppearanceCell.Options.UseTextOptions) dc.DefaultCellStyle.Alignment = Align(c.AppearanceCell.TextOptions.HAlignment);
                 grid.Columns.Add(dc);
@@ -293,8 +285,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 || GetVisibleColumns().Count != _shownColumns.Count) { OnLayoutChanged(); return; }
             for (int i = 0; i < _shownColumns.Count; i++)
                 control.Grid.Columns[i].HeaderText = _shownColumns[i].Caption + (_shownColumns[i].OptionsFilter.AllowFilter ? (_shownColumns[i].FilterInfo.IsEmpty ? "  \u25BF" : "  \u25BC") : "");
+            Point focused = control.Grid.CurrentCellAddress;
             control.Grid.RowCount = 0;
             if (control.Grid.ColumnCount > 0) control.Grid.RowCount = ShownRows.Count;
+            // The focused row and column stay where they were (the last row when the rows got fewer).
+            if (focused.Y >= 0 && control.Grid.RowCount > 0)
+                control.Grid.CurrentCell = control.Grid[focused.X, Math.Min(focused.Y, control.Grid.RowCount - 1)];
             UpdateBandsAndFilter();
             control.Grid.Invalidate();
         }
@@ -332,6 +328,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellPainting += Grid_CellPainting;
             grid.RowPrePaint += Grid_RowPrePaint;
             grid.CellMouseClick += Grid_CellMouseClick;
+            grid.CellMouseClick += Grid_ShowComboItems;
             grid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.Scroll += (s, e) => control.BandPanel.Invalidate();
@@ -362,12 +359,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var shown = ShownRows;
             if (e.RowIndex >= shown.Count || shown[e.RowIndex].Handle < 0) return;
-            var column = _shownColumns[e.ColumnIndex];
-            object value = e.Value;
-            if (column.ColumnEdit is RepositoryItemImageComboBox combo)
-                foreach (DevExpress.XtraEditors.Controls.ImageComboBoxItem i in combo.Items)
-                    if (i.Description == (string)e.Value) value = i.Value;
-            SetRowCellValue(shown[e.RowIndex].Handle, column, value);
+            SetRowCellValue(shown[e.RowIndex].Handle, _shownColumns[e.ColumnIndex], e.Value);
         }
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -387,12 +379,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             var row = shown[e.RowIndex];
             var combo = _shownColumns[e.ColumnIndex].ColumnEdit as RepositoryItemImageComboBox;
             var image = row.Handle < 0 || combo == null ? null : combo.GetImage(GetRowCellValue(row.Handle, _shownColumns[e.ColumnIndex]));
-            if (image == null) return;
+            int button = row.Handle >= 0 && combo != null && IsEditable(_shownColumns[e.ColumnIndex]) ? 18 : 0;
+            if (image == null && button == 0) return;
             e.PaintBackground(e.CellBounds, true);
-            e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - image.Height) / 2);
+            int imageWidth = image == null ? 0 : image.Width + 2;
+            if (image != null) e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - image.Height) / 2);
             TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font,
-                new Rectangle(e.CellBounds.X + image.Width + 4, e.CellBounds.Y, e.CellBounds.Width - image.Width - 4, e.CellBounds.Height),
+                new Rectangle(e.CellBounds.X + imageWidth + 2, e.CellBounds.Y, e.CellBounds.Width - imageWidth - 2 - button, e.CellBounds.Height),
                 e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+            if (button > 0) ControlPaint.DrawComboButton(e.Graphics, new Rectangle(e.CellBounds.Right - button - 1, e.CellBounds.Y + 1, button, e.CellBounds.Height - 3), ButtonState.Normal);
             e.Handled = true;
         }
 

@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress print control (DevExpress.XtraPrinting.Control.PrintControl): shows
-// the pages of the document its printing system holds, one under another, in a scrolling panel.
+// the pages of the document its printing system holds, one under another, in a scrolling panel; a
+// click on it takes the keyboard focus, so that the form's shortcuts reach it.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,7 +12,9 @@ namespace DevExpress.XtraPrinting.Control
     {
         private PrintingSystem _printingSystem;
 
-        public PrintControl() { AutoScroll = true; BackColor = SystemColors.AppWorkspace; }
+        public PrintControl() { AutoScroll = true; BackColor = SystemColors.AppWorkspace; SetStyle(ControlStyles.Selectable, true); }
+
+        protected override void OnMouseDown(MouseEventArgs e) { Focus(); base.OnMouseDown(e); }
 
         public PrintingSystem PrintingSystem
         {
@@ -42,6 +45,7 @@ namespace DevExpress.XtraPrinting.Control
                 foreach (ReportPage page in pages)
                 {
                     PictureBox view = new PictureBox { Image = page.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, y) };
+                    view.MouseDown += (s, e) => Focus();
                     Controls.Add(view);
                     PageViews.Add(view);
                     y += view.Height + 10;
