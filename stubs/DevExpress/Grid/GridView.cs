@@ -378,8 +378,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.RowIndex >= shown.Count || e.ColumnIndex < 0 || e.ColumnIndex >= _shownColumns.Count) return;
             var row = shown[e.RowIndex];
             var combo = _shownColumns[e.ColumnIndex].ColumnEdit as RepositoryItemImageComboBox;
-            var image = row.Handle < 0 || combo == null ? null : combo.GetImage(GetRowCellValue(row.Handle, _shownColumns[e.ColumnIndex]));
-            int button = row.Handle >= 0 && combo != null && IsEditable(_shownColumns[e.ColumnIndex]) ? 18 : 0;
+            if (row.Handle < 0 || combo == null) return;
+            var image = combo.GetImage(GetRowCellValue(row.Handle, _shownColumns[e.ColumnIndex]));
+            int button = IsEditable(_shownColumns[e.ColumnIndex]) ? 18 : 0;
             if (image == null && button == 0) return;
             e.PaintBackground(e.CellBounds, true);
             int imageWidth = image == null ? 0 : image.Width + 2;
