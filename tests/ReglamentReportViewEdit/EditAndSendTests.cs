@@ -94,8 +94,13 @@ namespace Tests.ReglamentReportViewEdit
                 view.SetRowCellValue(0, view.Columns["ResultA"], "0,31");
                 view.SetRowCellValue(0, view.Columns["StatusA"], "2");
                 GridViewMenu menu = Get<GridViewMenu>(f, "_menu");
+                // The results grid holds the keyboard focus when the dialog opens, and takes it back on a right click.
+                Control grid = Get<Control>(f, "_resultsEditorGridControl");
+                Assert.True(grid.ContainsFocus);
+                Get<SimpleButton>(f, "_okSimpleButton").Focus();
                 // A right click on the third row, then the grid refreshes after the edits: the rows are added at that row.
                 CellMouse(view, "OnCellMouseDown", "Parameter", 2, MouseButtons.Right);
+                Assert.True(grid.ContainsFocus);
                 Application.DoEvents();
                 foreach (string kind in new[] { "Моно", "Стерео", "Составной моно", "Составной стерео", "С рисунком" })
                 {
@@ -162,7 +167,7 @@ namespace Tests.ReglamentReportViewEdit
         }
 
         [Fact]
-        public void ClickOnThePageFocusesThePreviewWhereCtrlDOpensTheReportInfoEditor()
+        public void ClickOnThePageFocusesThePreviewWhereCtrlDOpensTheReportInfoEditorAndGetsTheFocusBack()
         {
             _form.Show();
             Control preview = Get<Control>(_form, "_reportPrintControl");
@@ -175,6 +180,9 @@ namespace Tests.ReglamentReportViewEdit
                 Call(_form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.D));
                 Assert.Contains("Режим измерений", closer.Seen.Single());
             }
+            // Once the editor opened by the bar item has closed, the preview has the focus again for the next shortcut.
+            for (int i = 0; i < 40 && !preview.Focused; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.True(preview.Focused);
         }
 
         [Fact]

@@ -122,9 +122,16 @@ namespace DevExpress.XtraBars
         /// <summary>Does what a click on the item does.</summary>
         public virtual void PerformClick() { OnClick(null); }
 
+        /// <summary>Raises ItemClick; then the form gets the keyboard focus back on the control that had it.</summary>
         internal virtual void OnClick(BarItemLink link)
         {
-            if (_enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            if (!_enabled) return;
+            Form form = Manager?.Form;
+            Control focused = form?.ActiveControl;
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            if (form == null || form.IsDisposed || !form.Visible) return;
+            form.Activate();
+            if (focused != null && !focused.IsDisposed) focused.Focus();
         }
 
         internal virtual ToolStripItem CreateView(BarItemLink link, bool onMenu)

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress grid (DevExpress.XtraGrid), members the results editor needs: cells of a
 // column whose editor is a button edit show its button at their right end; a click on it raises the
-// repository item's ButtonClick with that cell focused; a right click focuses its row; a click on an
+// repository item's ButtonClick with that cell focused; a right click focuses its row and the grid; a click on an
 // image combo box cell drops down its items; CloseEditor ends a cell edit. Written from this project's
 // callers only.
 using System.Drawing;
@@ -25,9 +25,10 @@ namespace DevExpress.XtraGrid
             Grid.CellMouseClick += Grid_ClickEditorButton;
             Grid.CellMouseDown += (s, e) =>
             {
-                // A right click focuses the row under the mouse, so that its context menu acts on it.
+                // A right click focuses the row under the mouse, and the grid, so that its context menu and keys act on it.
                 if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 Grid.EndEdit();
+                Grid.Focus();
                 Grid.CurrentCell = Grid[e.ColumnIndex, e.RowIndex];
             };
         }
