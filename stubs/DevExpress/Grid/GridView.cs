@@ -444,11 +444,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     int i = _shownColumns.IndexOf(c);
                     if (i < 0 || i >= grid.ColumnCount) continue;
-                    int x0 = 0;
-                    for (int k = 0; k < i; k++) x0 += grid.Columns[k].Width;
-                    x0 -= grid.HorizontalScrollingOffset;
-                    left = Math.Min(left, x0);
-                    right = Math.Max(right, x0 + grid.Columns[i].Width);
+                    // Where the grid draws the column; a column scrolled out of view has no width.
+                    var column = grid.GetColumnDisplayRectangle(i, false);
+                    if (column.Width == 0) continue;
+                    left = Math.Min(left, column.Left);
+                    right = Math.Max(right, column.Right);
                 }
                 if (left >= right) continue;
                 var r = new Rectangle(left, 0, right - left - 1, ((Control)sender).Height - 1);
