@@ -135,6 +135,19 @@ namespace DevExpress.XtraEditors
         public override string Text { get { return _box.Text; } set { _box.Text = value ?? ""; } }
 
         public override object EditValue { get { return Text; } set { Text = value == null ? "" : Properties.EditFormat.Format(value); } }
+
+        /// <summary>
+        /// After a cancelled validation Mono can leave another editor as this one's active control,
+        /// and selecting it on focus throws: the box takes the focus then.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_SETFOCUS = 0x0007;
+            if (m.Msg == WM_SETFOCUS && ActiveControl != null && ActiveControl.Parent != this)
+                _box.Focus();
+            else
+                base.WndProc(ref m);
+        }
     }
 
     /// <summary>A check box whose caption comes from its properties.</summary>
