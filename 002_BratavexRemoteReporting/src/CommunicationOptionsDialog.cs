@@ -295,8 +295,8 @@ namespace Bratavex.RemoteReporting
 
     private void _requiresAuthorizationCheckEdit_CheckedChanged( object sender, EventArgs e )
     {
-      // This follows the authorization box alone and does not check whether the proxy is in use.
-      EnableAuthoControls( _requiresAuthorizationCheckEdit.Checked );
+      // The credential fields are enabled only while the proxy is in use, as in EnableProxyControls.
+      EnableAuthoControls( _requiresAuthorizationCheckEdit.Checked && _useProxyCheckEdit.Checked );
     }
 
     private void _hostPortTextEdit_Validating( object sender, CancelEventArgs e )
@@ -314,9 +314,10 @@ namespace Bratavex.RemoteReporting
       // Empty text passes validation and later reads back as port -1.
       if ( !string.IsNullOrEmpty( value ) )
       {
-        // Cancelling keeps focus in the editor. Only a negative number is rejected here, and text
-        // that cannot be parsed throws instead.
-        return Convert.ToInt32( value, CultureInfo.CurrentCulture ) < 0;
+        // Cancelling keeps focus in the editor. Text that is not a port number (0 to 65535) is
+        // rejected.
+        int port;
+        return !int.TryParse( value, NumberStyles.Integer, CultureInfo.CurrentCulture, out port ) || port < 0 || port > 65535;
       }
 
       return false;

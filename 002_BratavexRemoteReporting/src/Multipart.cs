@@ -54,7 +54,7 @@ namespace Bratavex.RemoteReporting
 
 		private static string UniqueSequence( int length, string file )
 		{
-			// Empty or null content gives an empty boundary without trying any sequence.
+			// Empty or null content cannot hold any sequence, so the first one drawn is taken.
 			if( !string.IsNullOrEmpty( file ))
 			{
 				string result;
@@ -66,14 +66,14 @@ namespace Bratavex.RemoteReporting
 				} while( file.Contains( result ));
 				return result;
 			}
-			return string.Empty;
+			return Sequence( length );
 		}
 
 		private static string MultipartFile( Dictionary<string, string> file, string content )
 		{
 			// Starts with CRLF because the preceding "--boundary" line has no line ending of its
 			// own.
-			var multipart = new StringBuilder( "\r\nContent-Disposition: attachment;" );
+			var multipart = new StringBuilder( "\r\nContent-Disposition: form-data;" );
 			multipart.AppendFormat( " name=\"{0}\";", file[ "ParamName" ] );
 			multipart.AppendFormat( " filename=\"{0}\"", Path.GetFileName( file[ "FileName" ] ));
 			multipart.AppendLine();

@@ -112,7 +112,7 @@ namespace Bratavex.RemoteReporting
             return String.Format(
                 CultureInfo.InvariantCulture,
                 @"measurings[{0}][type]={1}&measurings[{0}][parameter_id]={2}&measurings[{0}][norm_value]={3}&measurings[{0}][value]={4}&measurings[{0}][norm]={5}&",
-                counter, recordType.ToString().ToLowerInvariant(), paramId, norm, value, status);
+                counter, recordType.ToString().ToLowerInvariant(), paramId, WebUtility.UrlEncode(norm), WebUtility.UrlEncode(value), status);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace Bratavex.RemoteReporting
         public static string StereoRecord(int count, string id, string normValue, string valueA, int statusA, string valueB, int statusB)
         {
             StringBuilder resultSb = new StringBuilder(String.Format(CultureInfo.InvariantCulture, @"measurings[{0}][type]=stereo&", count));
-            resultSb.AppendFormat(CultureInfo.InvariantCulture, @"measurings[{0}][parameter_id]={1}&measurings[{0}][norm_value]={2}&measurings[{0}][channelA]={3}&measurings[{0}][channelB]={4}&measurings[{0}][normA]={5}&measurings[{0}][normB]={6}&", count, id, normValue, valueA, valueB, statusA, statusB);
+            resultSb.AppendFormat(CultureInfo.InvariantCulture, @"measurings[{0}][parameter_id]={1}&measurings[{0}][norm_value]={2}&measurings[{0}][channelA]={3}&measurings[{0}][channelB]={4}&measurings[{0}][normA]={5}&measurings[{0}][normB]={6}&", count, id, WebUtility.UrlEncode(normValue), WebUtility.UrlEncode(valueA), WebUtility.UrlEncode(valueB), statusA, statusB);
             return resultSb.ToString();
         }
 
@@ -248,7 +248,7 @@ namespace Bratavex.RemoteReporting
         public static string CompositeRecordHeader(int count, int id)
         {
             return String.Format(CultureInfo.InvariantCulture,
-                                        "measurings[{0}][type]=integer\r\n&measurings[{0}][parameter_id]={1}&", count, id);
+                                        "measurings[{0}][type]=integer&measurings[{0}][parameter_id]={1}&", count, id);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace Bratavex.RemoteReporting
         public string ReglamentHeader(DateTime creationTime, string reportName, string measMode, string tableHeader, string normativeDoc, string equipment)
         {
             StringBuilder resultSb = new StringBuilder(DataHeader(creationTime));
-            resultSb.AppendFormat(CultureInfo.InvariantCulture, "name={0}&measurement_mode={1}&table_header={2}&normative_doc={3}&equipment={4}&", reportName, measMode, tableHeader, normativeDoc, equipment);
+            resultSb.AppendFormat(CultureInfo.InvariantCulture, "name={0}&measurement_mode={1}&table_header={2}&normative_doc={3}&equipment={4}&", WebUtility.UrlEncode(reportName), WebUtility.UrlEncode(measMode), WebUtility.UrlEncode(tableHeader), WebUtility.UrlEncode(normativeDoc), WebUtility.UrlEncode(equipment));
             return resultSb.ToString();
         }
 
@@ -441,8 +441,8 @@ namespace Bratavex.RemoteReporting
                                 string.Format(
                                     CultureInfo.InvariantCulture,
                                     "device[id]={0}&device[name]={1}&login={2}&password={3}",
-                                    _options.DeviceId, _options.DeviceName, _options.UserCredentials.LogOn,
-                                    _options.UserCredentials.Password)));
+                                    WebUtility.UrlEncode(_options.DeviceId), WebUtility.UrlEncode(_options.DeviceName), WebUtility.UrlEncode(_options.UserCredentials.LogOn),
+                                    WebUtility.UrlEncode(_options.UserCredentials.Password))));
         }
 
         /// <summary>
@@ -477,6 +477,7 @@ namespace Bratavex.RemoteReporting
             _request.UserAgent = _request.GetType().ToString();
             _request.Method = method;
             _request.ContentType = contentType;
+            _request.Proxy = _proxy;
         }
 
         void SetupRequest(string url, string method)
@@ -487,7 +488,7 @@ namespace Bratavex.RemoteReporting
         string DataHeader(DateTime creationTime)
         {
             return String.Format(CultureInfo.InvariantCulture,
-                                        "login={0}&password={1}&device_id={2}&created_local={3},{4},{5},{6},{7}&", _options.UserCredentials.LogOn, _options.UserCredentials.Password, _options.DeviceId,
+                                        "login={0}&password={1}&device_id={2}&created_local={3},{4},{5},{6},{7}&", WebUtility.UrlEncode(_options.UserCredentials.LogOn), WebUtility.UrlEncode(_options.UserCredentials.Password), WebUtility.UrlEncode(_options.DeviceId),
                                         creationTime.Year, creationTime.Month, creationTime.Day, creationTime.Hour,
                                         creationTime.Minute);
         }
@@ -495,7 +496,7 @@ namespace Bratavex.RemoteReporting
         string DataHeader(DateTime creationTime, string normativeDoc)
         {
             string dataHeader = DataHeader(creationTime);
-            return dataHeader + String.Format(CultureInfo.InvariantCulture, "normative_doc={0}&", normativeDoc);
+            return dataHeader + String.Format(CultureInfo.InvariantCulture, "normative_doc={0}&", WebUtility.UrlEncode(normativeDoc));
         }
         #endregion
 

@@ -48,7 +48,11 @@ namespace Tests.Library
             Assert.True(Find<TextEdit>(dialog, "_proxyPasswordTextEdit").Enabled);
             Find<CheckEdit>(dialog, "_useProxyCheckEdit").Checked = false;
             Assert.False(Find<TextEdit>(dialog, "_proxyUserTextEdit").Enabled);
+            // a port too large for a number is refused where the user leaves the field
+            Find<TextEdit>(dialog, "_hostPortTextEdit").Text = "99999999999";
+            Assert.False(dialog.ValidateChildren());
             Find<TextEdit>(dialog, "_hostPortTextEdit").Text = "";
+            Assert.True(dialog.ValidateChildren());
             Ok(dialog);
             // an unchanged password is not hashed again; an empty port reads back as -1
             Assert.Equal(Credentials.PasswordHash("old"), ConnectionOptionsHandler.Instance.Communication.UserCredentials.Password);

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Bratavex.RemoteReporting;
 using Xunit;
 
@@ -23,7 +27,10 @@ namespace Tests.Library
                 ReportingCommunicator.PictureRecord(4, 10, "1", 0));
             Assert.Equal("measurings[5][type]=begingroup&measurings[5][parameter_id]=11&measurings[5][norm_value]=&measurings[5][value]=&measurings[5][norm]=1&",
                 ReportingCommunicator.SimpleRecord(5, 11, RecordType.BeginGroup));
-            Assert.Equal("measurings[6][type]=integer\r\n&measurings[6][parameter_id]=12&", ReportingCommunicator.CompositeRecordHeader(6, 12));
+            Assert.Equal("measurings[6][type]=integer&measurings[6][parameter_id]=12&", ReportingCommunicator.CompositeRecordHeader(6, 12));
+            // values with the form's own signs are encoded, so they stay one field each
+            Assert.Equal("measurings[7][type]=string&measurings[7][parameter_id]=13&measurings[7][norm_value]=a%3Db&measurings[7][value]=1%2B1+%26+2&measurings[7][norm]=0&",
+                ReportingCommunicator.SimpleRecord(7, 13, RecordType.String, "a=b", "1+1 & 2", 0));
 
             var options = new CommunicationOptions { DeviceId = "dev", UserCredentials = new Credentials("user", "pw") };
             var communicator = new ReportingCommunicator(options);
@@ -33,6 +40,41 @@ namespace Tests.Library
             Assert.Equal(header + "normative_doc=doc&id=1&", communicator.MonitoringHeader(time, "doc"));
             Assert.Equal(header + "name=R&measurement_mode=M&table_header=T&normative_doc=D&equipment=E&",
                 communicator.ReglamentHeader(time, "R", "M", "T", "D", "E"));
+        }
+
+        [Fact]
+        public void DeviceRequestGoesThroughTheProxy()
+        {
+            var proxy = new TcpListener(IPAddress.Loopback, 0);
+            proxy.Start();
+            Task<string> answer = Task.Run(() =>
+            {
+                using (TcpClient client = proxy.AcceptTcpClient())
+                using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+                {
+                    string head = "", line;
+                    while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+                        head += line + "\n";
+                    var body = new char[int.Parse(Regex.Match(head, @"Content-Length: (\d+)").Groups[1].Value)];
+                    reader.ReadBlock(body, 0, body.Length);
+                    byte[] ok = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nOK");
+                    client.GetStream().Write(ok, 0, ok.Length);
+                    return head + new string(body);
+                }
+            });
+            var options = new CommunicationOptions
+            {
+                HostAddress = "reporting.test", HostPort = 80, DeviceId = "7", DeviceName = "Dev & Co", UserCredentials = new Credentials("user", "pw"),
+                UseProxy = true, ProxyAddress = "127.0.0.1", ProxyPort = ((IPEndPoint)proxy.LocalEndpoint).Port
+            };
+            try
+            {
+                Assert.Equal("OK", new ReportingCommunicator(options).CreateDevice());
+            }
+            finally { proxy.Stop(); }
+            string received = answer.Result;
+            Assert.StartsWith("POST http://reporting.test/devices HTTP/1.1", received);
+            Assert.EndsWith("device[id]=7&device[name]=Dev+%26+Co&login=user&password=" + Credentials.PasswordHash("pw"), received);
         }
 
         [Fact]
@@ -53,7 +95,7 @@ namespace Tests.Library
             Assert.DoesNotContain(boundary, content);
             string nl = Environment.NewLine;
             Assert.StartsWith("--" + boundary + nl + "Content-Disposition: form-data; name=\"login\"" + nl + nl + "user" + nl + "--" + boundary + "\r\n", form);
-            Assert.Contains("Content-Disposition: attachment; name=\"pdf\"; filename=\"r.pdf\"", form);
+            Assert.Contains("Content-Disposition: form-data; name=\"pdf\"; filename=\"r.pdf\"", form);
             Assert.EndsWith(nl + nl + content + nl + "--" + boundary + "--", form);
         }
 

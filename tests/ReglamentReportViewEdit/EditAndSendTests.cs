@@ -263,7 +263,7 @@ namespace Tests.ReglamentReportViewEdit
         {
             string[] kept = File.ReadAllLines(fieldsFile);
             foreach (string field in messages.SelectMany(m => m.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries)))
-                Assert.Contains(field, kept);
+                Assert.Contains(WebUtility.UrlDecode(field), kept);
         }
 
         [Fact]
