@@ -1,9 +1,9 @@
 namespace ReportWriter {
-    internal class EventLogger : System.IDisposable {
+    internal class StreamEventLogger : System.IDisposable {
         protected System.IO.StreamWriter _writer;
         protected bool _disposed;
 
-        public EventLogger(string logName) {
+        public StreamEventLogger(string logName) {
             try {
                 if (!System.IO.File.Exists(logName)) {
                     _writer = System.IO.File.CreateText(logName);

@@ -322,13 +322,31 @@ namespace ReportWriter
 								// identical row into the monthly archive.
 								_insertCmd.ExecuteNonQuery();
 
-								// Only the current month's archive is searched. With the default
-								// LastTransmittedDate of DateTime.MinValue, every row in that file
-								// is selected.
+								// The archives of the mark's month and of any later month before this
+								// one are searched first, so rows left unsent at a month's end still
+								// go. With the default LastTransmittedDate of DateTime.MinValue, only
+								// the current month's archive is searched and every row in it selected.
 								var sendCmd = new OleDbCommand("SELECT * FROM Measurements where Time_>@time", connection);
 								var prm = new OleDbParameter("@time", OleDbType.Date);
 								prm.Value = Options.Instance.LastTransmittedDate;
 								sendCmd.Parameters.Add(prm);
+
+								for (DateTime month = Options.Instance.LastTransmittedDate; month != DateTime.MinValue && month < new DateTime(dt.Year, dt.Month, 1); month = month.AddMonths(1))
+								{
+									string monthDB = Path.Combine(archive, month.ToString("yyyy.MM", CultureInfo.InvariantCulture) + ".mdb");
+									if (!File.Exists(monthDB))
+										continue;
+									using (var monthConnection = new OleDbConnection(connectionStart + monthDB))
+									{
+										monthConnection.Open();
+										sendCmd.Connection = monthConnection;
+										using (var reader = sendCmd.ExecuteReader())
+										{
+											table.Load(reader);
+										}
+									}
+								}
+								sendCmd.Connection = connection;
 
 								using (var reader = sendCmd.ExecuteReader())
 								{
