@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Columns;
@@ -42,10 +43,12 @@ namespace ReportView
                 dlg.Caption = Messages.Init.Reading;
 
                 // read data
-                InitializeData(DbFilename("Current.mdb"));
+                string error = InitializeData(DbFilename("Current.mdb"));
 
                 // close wait dialog
                 dlg.Close();
+                if (error != "")
+                    MessageBox.Show(error, Messages.Err.DataReading, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
             {
@@ -580,15 +583,15 @@ namespace ReportView
         {
             // The filter criteria parser reads #...# literals as month/day/year, so the format is
             // fixed rather than culture dependent.
-            string from = "#" + date1.ToString("MM/dd/yyyy") + "#";
-            string to = "#" + date2.ToString("MM/dd/yyyy") + "#";
+            string from = "#" + date1.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
+            string to = "#" + date2.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
             return "([Time_] >= " + from + " AND [Time_] <= " + to + ")";
         }
 
         private string DateTimeFilterString(DateTime date1, DateTime date2)
         {
-            string from = "#" + date1.ToString("MM/dd/yyyy HH:mm:ss") + "#";
-            string to = "#" + date2.ToString("MM/dd/yyyy HH:mm:ss") + "#";
+            string from = "#" + date1.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
+            string to = "#" + date2.ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#";
             return "([Time_] >= " + from + " AND [Time_] <= " + to + ")";
         }
 

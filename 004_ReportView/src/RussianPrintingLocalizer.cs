@@ -64,8 +64,8 @@ namespace ReportView
                 case PreviewStringId.MenuItem_View: return "&Вид" ;
                 // The continuous and facing view items are worded as hiding and showing gaps
                 // between pages.
-                case PreviewStringId.MenuItem_ViewContinuous: return "&Скрыть пробелы" ;
-                case PreviewStringId.MenuItem_ViewFacing: return "&Показать пробелы" ;
+                case PreviewStringId.MenuItem_ViewContinuous: return "С&крыть пробелы" ;
+                case PreviewStringId.MenuItem_ViewFacing: return "Пока&зать пробелы" ;
                 case PreviewStringId.MenuItem_ViewStatusBar: return "&Строка состояния" ;
                 case PreviewStringId.MenuItem_ViewToolbar: return "&Панель инструментов" ;
                 case PreviewStringId.MenuItem_Watermark: return "&Подложка..." ;
@@ -175,7 +175,7 @@ namespace ReportView
                 case PreviewStringId.WMForm_ZOrderRgrItem_Behind: return "&Снизу" ;
                 case PreviewStringId.WMForm_ZOrderRgrItem_InFront: return "&Поверх" ;
             }
-            return "";
+            return base.GetLocalizedString(id);
         }
     }
 }

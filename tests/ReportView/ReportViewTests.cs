@@ -58,6 +58,7 @@ namespace Tests.ReportView
         };
 
         readonly CultureInfo _culture = Thread.CurrentThread.CurrentUICulture;
+        readonly CultureInfo _format = Thread.CurrentThread.CurrentCulture;
         FormV _form;
 
         public ReportViewTests()
@@ -70,6 +71,7 @@ namespace Tests.ReportView
             _form?.Close();
             _form?.Dispose();
             Thread.CurrentThread.CurrentUICulture = _culture;
+            Thread.CurrentThread.CurrentCulture = _format;
         }
 
         /// <summary>A copy of ReportWriter's blank database holding the rows; every other value is 1.5 with state 0.</summary>
@@ -190,6 +192,8 @@ namespace Tests.ReportView
         [Fact]
         public void TimeFilterPopupOffersTodayLastHourAndCustomRange()
         {
+            // regional settings whose date and time separators are dots
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
             Start(true);
             var popup = View.CreateFilterPopup(F<GridColumn>(_form, "timeColumn"));
             Assert.Equal(new[] { "(All)", "(Range...)", "(Today)", "(Last hour)" }, popup.Items.Cast<FilterItem>().Select(i => i.Text));
