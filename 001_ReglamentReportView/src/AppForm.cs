@@ -1147,7 +1147,9 @@ namespace ReglamentReportView
 		private void _sendReportBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			// The transfer runs on backgroundWorker1. The wait dialog is closed and disposed in
-			// RunWorkerCompleted, whether or not an error occurred.
+			// RunWorkerCompleted, whether or not an error occurred. A click while it runs is ignored.
+			if (backgroundWorker1.IsBusy)
+				return;
 			_reportTransferDlg = new WaitDialogForm("", Mess.Titles.Wait);
 			_reportTransferDlg.Caption = Mess.Transmission.ReportTransmission;
 			backgroundWorker1.RunWorkerAsync();
@@ -1155,17 +1157,20 @@ namespace ReglamentReportView
 
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
-			PdfExportOptions op = _report.ExportOptions.Pdf;
-			op.NeverEmbeddedFonts = "";
-			op.DocumentOptions.Application = Application.ProductName + " " + Application.ProductVersion;
-			op.DocumentOptions.Author = measByEdit.Text;
-			op.DocumentOptions.Keywords = Text;
-			op.DocumentOptions.Subject = Text;
-			op.DocumentOptions.Title = Mess.Titles.ReportTitle;
-			// The PDF is kept in memory for the upload in TransmitReport. The stream is closed in
-			// RunWorkerCompleted.
-			_exportStream = new MemoryStream();
-			_report.ExportToPdf(_exportStream, op);
+			// The form's fields and the report are read on the UI thread.
+			Invoke((MethodInvoker)delegate {
+				PdfExportOptions op = _report.ExportOptions.Pdf;
+				op.NeverEmbeddedFonts = "";
+				op.DocumentOptions.Application = Application.ProductName + " " + Application.ProductVersion;
+				op.DocumentOptions.Author = measByEdit.Text;
+				op.DocumentOptions.Keywords = Text;
+				op.DocumentOptions.Subject = Text;
+				op.DocumentOptions.Title = Mess.Titles.ReportTitle;
+				// The PDF is kept in memory for the upload in TransmitReport. The stream is closed in
+				// RunWorkerCompleted.
+				_exportStream = new MemoryStream();
+				_report.ExportToPdf(_exportStream, op);
+			});
 
 			// Trailing spaces are trimmed so the uploaded PDF name has none before ".pdf".
 			TransmitReport(ConstructName().TrimEnd(' '));
@@ -1382,11 +1387,12 @@ namespace ReglamentReportView
 				DocLoaded = false;
 				openLargeButtonItem.Enabled = false;
 				NavBarControlsState = false;
-				// Builds the report from the last data file on a worker. Controls that could
-				// change the report stay disabled until it completes.
+				// Builds the report from the last data file on a worker, which hands the work on
+				// the form to the UI thread. Controls that could change the report stay disabled
+				// until it completes, and document actions stay disabled if it fails.
 				BackgroundWorker reportConstructor = new BackgroundWorker();
 				reportConstructor.DoWork +=
-					delegate {
+					delegate { Invoke((MethodInvoker)delegate {
 						if (_report != null) {
 							_report.Dispose();
 							_reportDataSet.Tables.Clear();
@@ -1398,10 +1404,13 @@ namespace ReglamentReportView
 						LoadFields();
 						FieldsToReport();
 						CreateDocumentWithLayout();
-					};
+					}); };
 				reportConstructor.RunWorkerCompleted +=
-					delegate {
-						DocLoaded = true;
+					delegate(object s, RunWorkerCompletedEventArgs ev) {
+						if (ev.Error != null)
+							MessageBox.Show(this, Mess.Errors.ErrorOpeningFile + Environment.NewLine + ev.Error.Message, Mess.Titles.ErrorOpeningFile,
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+						DocLoaded = ev.Error == null;
 						openLargeButtonItem.Enabled = true;
 						NavBarControlsState = true;
 					}; 

@@ -322,13 +322,30 @@ namespace Tests.ReglamentReportView
             Environment.CurrentDirectory = cwd;
             try
             {
-                Open("");
-                Field<BarButtonItem>("_lastReportBarButtonItem").PerformClick();
-                for (int i = 0; i < 300 && !Field<BarButtonItem>("printButtonItem").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                // The window is shown, so its controls have handles that only the UI thread may use.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Open("").Show();
+                using (ModalCloser closer = new ModalCloser())
+                {
+                    Field<BarButtonItem>("_lastReportBarButtonItem").PerformClick();
+                    for (int i = 0; i < 300 && !Field<BarItem>("openLargeButtonItem").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.Empty(closer.Seen);
+                }
                 Assert.True(Field<BarButtonItem>("printButtonItem").Enabled);
                 Assert.Contains("Размах сигнала синхронизации, В", PageText());
+
+                // A broken data file gives the opening error and leaves the document actions disabled.
+                File.WriteAllText(Path.Combine(report, "Report.xml"), "<Results><Record>");
+                using (ModalCloser closer = new ModalCloser())
+                {
+                    Field<BarButtonItem>("_lastReportBarButtonItem").PerformClick();
+                    for (int i = 0; i < 300 && !Field<BarItem>("openLargeButtonItem").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.Equal(new[] { "Ошибка открытия файла|OK " }, closer.Seen);
+                }
+                Assert.False(Field<BarButtonItem>("printButtonItem").Enabled);
+                Assert.False(Field<BarItem>("_sendReportBarLargeButtonItem").Enabled);
             }
-            finally { Environment.CurrentDirectory = old; }
+            finally { Environment.CurrentDirectory = old; Control.CheckForIllegalCrossThreadCalls = false; }
         }
 
         [Fact]

@@ -243,12 +243,14 @@ namespace Tests.ReglamentReportViewEdit
             })) Get<BarLargeButtonItem>(_form, "_connectionSettingsBarLargeButtonItem").PerformClick();
         }
 
-        /// <summary>Sends the report; gives the wait dialog's captions, then the closing message box.</summary>
+        /// <summary>Sends the report, clicking twice; gives the wait dialog's captions, then the closing message box.</summary>
         private List<string> Send()
         {
             List<string> seen = new List<string>();
             using (ModalCloser closer = new ModalCloser())
             {
+                Get<BarLargeButtonItem>(_form, "_sendReportBarLargeButtonItem").PerformClick();
+                // A second click while the transfer runs sends nothing more.
                 Get<BarLargeButtonItem>(_form, "_sendReportBarLargeButtonItem").PerformClick();
                 Form wait = Get<Form>(_form, "_reportTransferDlg");
                 wait.Controls[0].TextChanged += (s, e) => seen.Add(wait.Controls[0].Text);
@@ -306,6 +308,8 @@ namespace Tests.ReglamentReportViewEdit
 
                     _form.Dispose();
                     _form = (Form)Activator.CreateInstance(App.GetType("ReglamentReportView.AppForm"), rrep);
+                    // Shown as Program.Main shows it: the transfer hands its work on the window to the UI thread.
+                    _form.Show();
                     Assert.EndsWith("|OK ", Send().Last());
                     AssertKept(Path.Combine(data, "measurings", "2.txt"), records);
                     Assert.True(File.Exists(Path.Combine(data, "pictures", "2", "Front.png")));
