@@ -231,11 +231,13 @@ namespace ReglamentReportView
                 _table.AcceptChanges();
                 _referenceTable.BeginInit();
                 _referenceTable.Rows[0]["MeasurementMode"] = _table.Rows[0]["MeasurementMode"];
-                var mDateTime = (DateTime) _table.Rows[0]["Date"];
+                // A cleared date or time cell keeps the value the report had.
+                var mOld = App.ReportCreationTime(_referenceTable.Rows[0]["Date"].ToString(), _referenceTable.Rows[0]["Time"].ToString());
+                var mDateTime = _table.Rows[0]["Date"] as DateTime? ?? mOld;
                 // The date is written back as a long date string in the current UI culture, not as
                 // a DateTime.
                 _referenceTable.Rows[0]["Date"] = mDateTime.ToString("D", CultureInfo.CurrentUICulture.DateTimeFormat);
-                var mTime = (TimeSpan) _table.Rows[0]["Time"];
+                var mTime = _table.Rows[0]["Time"] as TimeSpan? ?? mOld.TimeOfDay;
                 // Hours are not zero-padded and minutes are, so 9 h 5 min becomes "[9:05]"; any
                 // whole days in the TimeSpan are dropped.
                 _referenceTable.Rows[0]["Time"] = "[" + mTime.Hours + ":" + mTime.Minutes.ToString("D2") + "]";
@@ -265,10 +267,10 @@ namespace ReglamentReportView
                 e.Value = time.TimeOfDay;
                 e.Handled = true;
             }
-            catch (InvalidCastException)
+            catch (Exception ex) when (ex is InvalidCastException || ex is NullReferenceException)
             {
-                // A value that is not a DateTime is passed on unchanged rather than failing the
-                // edit.
+                // A value that is not a DateTime, or no value, is passed on unchanged rather than
+                // failing the edit.
                 e.Handled = true;
             }
         }

@@ -164,6 +164,17 @@ namespace Tests.ReglamentReportViewEdit
             Assert.Contains("Новая таблица", header);
             Assert.Contains("[10:30]", header);
             Assert.Contains("Новая таблица", PageText());
+
+            // Cleared date and time cells (the time editor parses no value) keep the report's date and time.
+            using (new ModalCloser(f =>
+            {
+                Assert.Null(Get<DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit>(f, "repositoryItemTimeEdit1").ParseValue(null));
+                DataRow row = Get<DataTable>(f, "_table").Rows[0];
+                row["Date"] = DBNull.Value;
+                row["Time"] = DBNull.Value;
+                Get<SimpleButton>(f, "_okSimpleButton").PerformClick();
+            })) info.PerformClick();
+            Assert.Equal("Протокол 2026_12_20 10_30", Call(_form, "ConstructName"));
         }
 
         [Fact]
