@@ -319,6 +319,7 @@ namespace ReglamentReportView
 			// change the report's styles.
 			using (MemoryStream styles = new MemoryStream()) {
 				_report.StyleSheet.SaveToStream(styles);
+				styles.Position = 0;
 				_report.LoadLayout(fileName);
 				_report.StyleSheet.LoadFromStream(styles);
 			}
@@ -372,11 +373,11 @@ namespace ReglamentReportView
 					case ExportTo.Xls:
 						dialog.Filter = Mess.Filter.ExcelFiles + "|*.xls";
 						if (dialog.ShowDialog(this) == DialogResult.OK) {
-							// The XLS export is first written to "Report.xls" in the target folder
-							// and then moved over the chosen name. Any existing file with either
-							// name is deleted.
+							// The XLS export is first written to a file of a new unique name in the
+							// target folder and then moved over the chosen name. Any existing file
+							// with the chosen name is deleted.
 							FileInfo target = new FileInfo(dialog.FileName);
-							string tempPath = Path.Combine(target.DirectoryName, "Report.xls");
+							string tempPath = Path.Combine(target.DirectoryName, Guid.NewGuid().ToString("N") + ".xls");
 							if (File.Exists(tempPath))
 								File.Delete(tempPath);
 							XlsExportOptions xlsOptions = new XlsExportOptions();
@@ -786,6 +787,7 @@ namespace ReglamentReportView
 			if (layoutComboBoxEdit.SelectedIndex < 0) {
 				stream = new MemoryStream();
 				_report.SaveLayout(stream);
+				stream.Position = 0;
 			} else {
 				string path = ((ImageComboBoxItem)layoutComboBoxEdit.Properties.Items[layoutComboBoxEdit.SelectedIndex]).Value.ToString();
 				if (!File.Exists(path))
@@ -801,9 +803,12 @@ namespace ReglamentReportView
 			DetailBand detail = _report.Bands[BandKind.Detail] as DetailBand;
 			if (detail != null)
 				_report.Bands.Remove(detail);
-			_report.LoadLayout(stream);
-			if (stream != null)
-				stream.Close();
+			try {
+				_report.LoadLayout(stream);
+			} finally {
+				if (stream != null)
+					stream.Close();
+			}
 			if (_report.Bands[BandKind.Detail] == null && detail != null)
 				_report.Bands.Add(detail);
 			if (_report.Bands[BandKind.ReportHeader] != null)

@@ -254,6 +254,20 @@ namespace Tests.ReglamentReportView
                 var cells = Enumerable.Range(0, book.GetSheet("Протокол").LastRowNum + 1).Select(book.GetSheet("Протокол").GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.StringCellValue);
                 Assert.Contains("Размах сигнала синхронизации, В", cells);
             }
+            // Export to XLS through its dialog: the name Report.xls may be chosen, and that file stays when another name is chosen next.
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            foreach (string name in new[] { "Report.xls", "r2.xls" })
+                using (new ModalCloser(f =>
+                {
+                    all(f).OfType<ComboBox>().First(c => c.Text == "Протокол 2026_12_14 09_05").Text = Path.Combine(_dir, name);
+                    all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                }))
+                    Call(_form, "ExportFile", Enum.Parse(App.GetType("ReglamentReportView.AppForm+ExportTo"), "Xls"));
+            foreach (string name in new[] { "Report", "r2" })
+                using (FileStream s = File.OpenRead(Path.Combine(_dir, name + ".xls")))
+                    Assert.NotNull(new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheet(name));
+            Assert.Equal(new[] { "Front.png", "Report.xls", "example.xml", "r.pdf", "r.xls", "r2.xls" }, Directory.GetFiles(_dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
             Report.ExportToRtf(rtf);
             string decoded = Regex.Replace(File.ReadAllText(rtf), @"\\u(-?\d+)\?", m => ((char)(short)int.Parse(m.Groups[1].Value)).ToString());
             Assert.StartsWith(@"{\rtf1", decoded);
