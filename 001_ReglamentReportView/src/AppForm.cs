@@ -1044,7 +1044,7 @@ namespace ReglamentReportView
 				measByEdit.Enabled = true;
 				Separator = footerText.IndexOf("_" + "   ");
 				// The offset of 4 skips "_" and the three spaces written by FieldsToFooter.
-				if (Separator == -1 || Separator + 5 >= footerText.Length)
+				if (Separator == -1 || Separator + 4 >= footerText.Length)
 					measByEdit.Text = "";
 				else measByEdit.Text = footerText.Substring(Separator + 4);
 			} else {
@@ -1054,7 +1054,7 @@ namespace ReglamentReportView
 			}
 			// The layout from the opened file is kept, so no template is selected.
 			layoutComboBoxEdit.SelectedIndex = -1;
-			layoutComboBoxEdit.Text = "hi";
+			layoutComboBoxEdit.Text = "";
 		}
 		#endregion
 

@@ -55,6 +55,7 @@ namespace ReglamentReportView {
 				// is stored there for the focused row.
 				gridView2.SetFocusedValue(openFileDialog.FileName);
 			}
+			openFileDialog.Dispose();
 		}
 
 		private void gridControl1_MouseDown(object sender, MouseEventArgs e) {
