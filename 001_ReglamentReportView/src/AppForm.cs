@@ -1413,7 +1413,7 @@ namespace ReglamentReportView
 				reportConstructor.RunWorkerCompleted +=
 					delegate(object s, RunWorkerCompletedEventArgs ev) {
 						if (ev.Error != null)
-							MessageBox.Show(this, Mess.Errors.ErrorOpeningFile + Environment.NewLine + ev.Error.Message, Mess.Titles.ErrorOpeningFile,
+							MessageBox.Show(this, Mess.Errors.ErrorOpeningFile + Environment.NewLine + ev.Error.GetBaseException().Message, Mess.Titles.ErrorOpeningFile,
 								MessageBoxButtons.OK, MessageBoxIcon.Error);
 						DocLoaded = ev.Error == null;
 						openLargeButtonItem.Enabled = true;
