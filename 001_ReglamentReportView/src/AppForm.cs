@@ -319,6 +319,7 @@ namespace ReglamentReportView
 			// change the report's styles.
 			using (MemoryStream styles = new MemoryStream()) {
 				_report.StyleSheet.SaveToStream(styles);
+				styles.Position = 0;
 				_report.LoadLayout(fileName);
 				_report.StyleSheet.LoadFromStream(styles);
 			}
@@ -372,11 +373,11 @@ namespace ReglamentReportView
 					case ExportTo.Xls:
 						dialog.Filter = Mess.Filter.ExcelFiles + "|*.xls";
 						if (dialog.ShowDialog(this) == DialogResult.OK) {
-							// The XLS export is first written to "Report.xls" in the target folder
-							// and then moved over the chosen name. Any existing file with either
-							// name is deleted.
+							// The XLS export is first written to a file of a new unique name in the
+							// target folder and then moved over the chosen name. Any existing file
+							// with the chosen name is deleted.
 							FileInfo target = new FileInfo(dialog.FileName);
-							string tempPath = Path.Combine(target.DirectoryName, "Report.xls");
+							string tempPath = Path.Combine(target.DirectoryName, Guid.NewGuid().ToString("N") + ".xls");
 							if (File.Exists(tempPath))
 								File.Delete(tempPath);
 							XlsExportOptions xlsOptions = new XlsExportOptions();
@@ -786,6 +787,7 @@ namespace ReglamentReportView
 			if (layoutComboBoxEdit.SelectedIndex < 0) {
 				stream = new MemoryStream();
 				_report.SaveLayout(stream);
+				stream.Position = 0;
 			} else {
 				string path = ((ImageComboBoxItem)layoutComboBoxEdit.Properties.Items[layoutComboBoxEdit.SelectedIndex]).Value.ToString();
 				if (!File.Exists(path))
@@ -801,9 +803,12 @@ namespace ReglamentReportView
 			DetailBand detail = _report.Bands[BandKind.Detail] as DetailBand;
 			if (detail != null)
 				_report.Bands.Remove(detail);
-			_report.LoadLayout(stream);
-			if (stream != null)
-				stream.Close();
+			try {
+				_report.LoadLayout(stream);
+			} finally {
+				if (stream != null)
+					stream.Close();
+			}
 			if (_report.Bands[BandKind.Detail] == null && detail != null)
 				_report.Bands.Add(detail);
 			if (_report.Bands[BandKind.ReportHeader] != null)
@@ -1039,7 +1044,7 @@ namespace ReglamentReportView
 				measByEdit.Enabled = true;
 				Separator = footerText.IndexOf("_" + "   ");
 				// The offset of 4 skips "_" and the three spaces written by FieldsToFooter.
-				if (Separator == -1 || Separator + 5 >= footerText.Length)
+				if (Separator == -1 || Separator + 4 >= footerText.Length)
 					measByEdit.Text = "";
 				else measByEdit.Text = footerText.Substring(Separator + 4);
 			} else {
@@ -1049,7 +1054,7 @@ namespace ReglamentReportView
 			}
 			// The layout from the opened file is kept, so no template is selected.
 			layoutComboBoxEdit.SelectedIndex = -1;
-			layoutComboBoxEdit.Text = "hi";
+			layoutComboBoxEdit.Text = "";
 		}
 		#endregion
 
@@ -1147,7 +1152,9 @@ namespace ReglamentReportView
 		private void _sendReportBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			// The transfer runs on backgroundWorker1. The wait dialog is closed and disposed in
-			// RunWorkerCompleted, whether or not an error occurred.
+			// RunWorkerCompleted, whether or not an error occurred. A click while it runs is ignored.
+			if (backgroundWorker1.IsBusy)
+				return;
 			_reportTransferDlg = new WaitDialogForm("", Mess.Titles.Wait);
 			_reportTransferDlg.Caption = Mess.Transmission.ReportTransmission;
 			backgroundWorker1.RunWorkerAsync();
@@ -1155,17 +1162,20 @@ namespace ReglamentReportView
 
 		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
 		{
-			PdfExportOptions op = _report.ExportOptions.Pdf;
-			op.NeverEmbeddedFonts = "";
-			op.DocumentOptions.Application = Application.ProductName + " " + Application.ProductVersion;
-			op.DocumentOptions.Author = measByEdit.Text;
-			op.DocumentOptions.Keywords = Text;
-			op.DocumentOptions.Subject = Text;
-			op.DocumentOptions.Title = Mess.Titles.ReportTitle;
-			// The PDF is kept in memory for the upload in TransmitReport. The stream is closed in
-			// RunWorkerCompleted.
-			_exportStream = new MemoryStream();
-			_report.ExportToPdf(_exportStream, op);
+			// The form's fields and the report are read on the UI thread.
+			Invoke((MethodInvoker)delegate {
+				PdfExportOptions op = _report.ExportOptions.Pdf;
+				op.NeverEmbeddedFonts = "";
+				op.DocumentOptions.Application = Application.ProductName + " " + Application.ProductVersion;
+				op.DocumentOptions.Author = measByEdit.Text;
+				op.DocumentOptions.Keywords = Text;
+				op.DocumentOptions.Subject = Text;
+				op.DocumentOptions.Title = Mess.Titles.ReportTitle;
+				// The PDF is kept in memory for the upload in TransmitReport. The stream is closed in
+				// RunWorkerCompleted.
+				_exportStream = new MemoryStream();
+				_report.ExportToPdf(_exportStream, op);
+			});
 
 			// Trailing spaces are trimmed so the uploaded PDF name has none before ".pdf".
 			TransmitReport(ConstructName().TrimEnd(' '));
@@ -1382,11 +1392,12 @@ namespace ReglamentReportView
 				DocLoaded = false;
 				openLargeButtonItem.Enabled = false;
 				NavBarControlsState = false;
-				// Builds the report from the last data file on a worker. Controls that could
-				// change the report stay disabled until it completes.
+				// Builds the report from the last data file on a worker, which hands the work on
+				// the form to the UI thread. Controls that could change the report stay disabled
+				// until it completes, and document actions stay disabled if it fails.
 				BackgroundWorker reportConstructor = new BackgroundWorker();
 				reportConstructor.DoWork +=
-					delegate {
+					delegate { Invoke((MethodInvoker)delegate {
 						if (_report != null) {
 							_report.Dispose();
 							_reportDataSet.Tables.Clear();
@@ -1398,10 +1409,13 @@ namespace ReglamentReportView
 						LoadFields();
 						FieldsToReport();
 						CreateDocumentWithLayout();
-					};
+					}); };
 				reportConstructor.RunWorkerCompleted +=
-					delegate {
-						DocLoaded = true;
+					delegate(object s, RunWorkerCompletedEventArgs ev) {
+						if (ev.Error != null)
+							MessageBox.Show(this, Mess.Errors.ErrorOpeningFile + Environment.NewLine + ev.Error.GetBaseException().Message, Mess.Titles.ErrorOpeningFile,
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+						DocLoaded = ev.Error == null;
 						openLargeButtonItem.Enabled = true;
 						NavBarControlsState = true;
 					}; 

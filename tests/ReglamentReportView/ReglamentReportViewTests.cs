@@ -254,6 +254,20 @@ namespace Tests.ReglamentReportView
                 var cells = Enumerable.Range(0, book.GetSheet("Протокол").LastRowNum + 1).Select(book.GetSheet("Протокол").GetRow).Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.StringCellValue);
                 Assert.Contains("Размах сигнала синхронизации, В", cells);
             }
+            // Export to XLS through its dialog: the name Report.xls may be chosen, and that file stays when another name is chosen next.
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            foreach (string name in new[] { "Report.xls", "r2.xls" })
+                using (new ModalCloser(f =>
+                {
+                    all(f).OfType<ComboBox>().First(c => c.Text == "Протокол 2026_12_14 09_05").Text = Path.Combine(_dir, name);
+                    all(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                }))
+                    Call(_form, "ExportFile", Enum.Parse(App.GetType("ReglamentReportView.AppForm+ExportTo"), "Xls"));
+            foreach (string name in new[] { "Report", "r2" })
+                using (FileStream s = File.OpenRead(Path.Combine(_dir, name + ".xls")))
+                    Assert.NotNull(new NPOI.HSSF.UserModel.HSSFWorkbook(s).GetSheet(name));
+            Assert.Equal(new[] { "Front.png", "Report.xls", "example.xml", "r.pdf", "r.xls", "r2.xls" }, Directory.GetFiles(_dir).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
             Report.ExportToRtf(rtf);
             string decoded = Regex.Replace(File.ReadAllText(rtf), @"\\u(-?\d+)\?", m => ((char)(short)int.Parse(m.Groups[1].Value)).ToString());
             Assert.StartsWith(@"{\rtf1", decoded);
@@ -322,13 +336,30 @@ namespace Tests.ReglamentReportView
             Environment.CurrentDirectory = cwd;
             try
             {
-                Open("");
-                Field<BarButtonItem>("_lastReportBarButtonItem").PerformClick();
-                for (int i = 0; i < 300 && !Field<BarButtonItem>("printButtonItem").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                // The window is shown, so its controls have handles that only the UI thread may use.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Open("").Show();
+                using (ModalCloser closer = new ModalCloser())
+                {
+                    Field<BarButtonItem>("_lastReportBarButtonItem").PerformClick();
+                    for (int i = 0; i < 300 && !Field<BarItem>("openLargeButtonItem").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.Empty(closer.Seen);
+                }
                 Assert.True(Field<BarButtonItem>("printButtonItem").Enabled);
                 Assert.Contains("Размах сигнала синхронизации, В", PageText());
+
+                // A broken data file gives the opening error and leaves the document actions disabled.
+                File.WriteAllText(Path.Combine(report, "Report.xml"), "<Results><Record>");
+                using (ModalCloser closer = new ModalCloser())
+                {
+                    Field<BarButtonItem>("_lastReportBarButtonItem").PerformClick();
+                    for (int i = 0; i < 300 && !Field<BarItem>("openLargeButtonItem").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.Equal(new[] { "Ошибка открытия файла|OK " }, closer.Seen);
+                }
+                Assert.False(Field<BarButtonItem>("printButtonItem").Enabled);
+                Assert.False(Field<BarItem>("_sendReportBarLargeButtonItem").Enabled);
             }
-            finally { Environment.CurrentDirectory = old; }
+            finally { Environment.CurrentDirectory = old; Control.CheckForIllegalCrossThreadCalls = false; }
         }
 
         [Fact]

@@ -164,6 +164,17 @@ namespace Tests.ReglamentReportViewEdit
             Assert.Contains("Новая таблица", header);
             Assert.Contains("[10:30]", header);
             Assert.Contains("Новая таблица", PageText());
+
+            // Cleared date and time cells (the time editor parses no value) keep the report's date and time.
+            using (new ModalCloser(f =>
+            {
+                Assert.Null(Get<DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit>(f, "repositoryItemTimeEdit1").ParseValue(null));
+                DataRow row = Get<DataTable>(f, "_table").Rows[0];
+                row["Date"] = DBNull.Value;
+                row["Time"] = DBNull.Value;
+                Get<SimpleButton>(f, "_okSimpleButton").PerformClick();
+            })) info.PerformClick();
+            Assert.Equal("Протокол 2026_12_20 10_30", Call(_form, "ConstructName"));
         }
 
         [Fact]
@@ -243,12 +254,14 @@ namespace Tests.ReglamentReportViewEdit
             })) Get<BarLargeButtonItem>(_form, "_connectionSettingsBarLargeButtonItem").PerformClick();
         }
 
-        /// <summary>Sends the report; gives the wait dialog's captions, then the closing message box.</summary>
+        /// <summary>Sends the report, clicking twice; gives the wait dialog's captions, then the closing message box.</summary>
         private List<string> Send()
         {
             List<string> seen = new List<string>();
             using (ModalCloser closer = new ModalCloser())
             {
+                Get<BarLargeButtonItem>(_form, "_sendReportBarLargeButtonItem").PerformClick();
+                // A second click while the transfer runs sends nothing more.
                 Get<BarLargeButtonItem>(_form, "_sendReportBarLargeButtonItem").PerformClick();
                 Form wait = Get<Form>(_form, "_reportTransferDlg");
                 wait.Controls[0].TextChanged += (s, e) => seen.Add(wait.Controls[0].Text);
@@ -306,6 +319,8 @@ namespace Tests.ReglamentReportViewEdit
 
                     _form.Dispose();
                     _form = (Form)Activator.CreateInstance(App.GetType("ReglamentReportView.AppForm"), rrep);
+                    // Shown as Program.Main shows it: the transfer hands its work on the window to the UI thread.
+                    _form.Show();
                     Assert.EndsWith("|OK ", Send().Last());
                     AssertKept(Path.Combine(data, "measurings", "2.txt"), records);
                     Assert.True(File.Exists(Path.Combine(data, "pictures", "2", "Front.png")));
