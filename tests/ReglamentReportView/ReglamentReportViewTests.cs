@@ -48,7 +48,7 @@ namespace Tests.ReglamentReportView
     public class ReglamentReportViewTests : IDisposable
     {
         internal static readonly Assembly App = Assembly.Load("ReglamentReportView");
-        internal static readonly string Example = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../001_ReglamentReportView/example/example.xml"));
+        internal static readonly string Example = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../ReglamentReportView/example/example.xml"));
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "rrv-" + Guid.NewGuid().ToString("N"));
         private Form _form;
 
