@@ -13,12 +13,12 @@ namespace Bratavex.RemoteReporting
 		private static char SmallRandomLetter()
 		{
 			// Random.Next excludes its upper bound, so +1 lets 'z' be chosen.
-			return RandomLetter( (int) 'a', (int) 'z'+1 );
+			return RandomLetter( 'a', 'z'+1 );
 		}
 
 		private static char CapitalRandomLetter()
 		{
-			return RandomLetter( (int) 'A', (int) 'Z'+1 );
+			return RandomLetter( 'A', 'Z'+1 );
 		}
 
 		private static char RandomLetter( int lowerBound, int upperBound )

@@ -52,7 +52,7 @@ namespace Bratavex.RemoteReporting
             _proxy.BypassProxyOnLocal = true;
 
             if (options.AuthorizationRequired)
-                _proxy.Credentials = options.ProxyCredentials as ICredentials;
+                _proxy.Credentials = options.ProxyCredentials;
         }
 
         #endregion
@@ -360,8 +360,7 @@ namespace Bratavex.RemoteReporting
             fileFormat.Add("FileName", path);
             fileFormat.Add("ParamName", type);
             fileFormat.Add("ContentType", mime);
-            string fileUploadCommand = command + id;
-            UriBuilder uriBuilder = new UriBuilder("HTTP", _options.HostAddress, _options.HostPort, fileUploadCommand);
+            UriBuilder uriBuilder = new UriBuilder("HTTP", _options.HostAddress, _options.HostPort, command + id);
             _request = WebRequest.Create(uriBuilder.Uri) as HttpWebRequest;
             _request.UserAgent = _request.GetType().ToString();
             _request.Method = "POST";
@@ -404,8 +403,7 @@ namespace Bratavex.RemoteReporting
             fileFormat.Add("FileName", path);
             fileFormat.Add("ParamName", type);
             fileFormat.Add("ContentType", mime);
-            string fileUploadCommand = command + id;
-            UriBuilder uriBuilder = new UriBuilder("HTTP", _options.HostAddress, _options.HostPort, fileUploadCommand);
+            UriBuilder uriBuilder = new UriBuilder("HTTP", _options.HostAddress, _options.HostPort, command + id);
             _request = WebRequest.Create(uriBuilder.Uri) as HttpWebRequest;
             _request.UserAgent = _request.GetType().ToString();
             _request.Method = "POST";
@@ -495,8 +493,7 @@ namespace Bratavex.RemoteReporting
 
         string DataHeader(DateTime creationTime, string normativeDoc)
         {
-            string dataHeader = DataHeader(creationTime);
-            return dataHeader + String.Format(CultureInfo.InvariantCulture, "normative_doc={0}&", WebUtility.UrlEncode(normativeDoc));
+            return DataHeader(creationTime) + String.Format(CultureInfo.InvariantCulture, "normative_doc={0}&", WebUtility.UrlEncode(normativeDoc));
         }
         #endregion
 
