@@ -621,7 +621,7 @@ namespace ReportView
             this.categoryCheckEdit.Properties.Caption = resources.GetString("categoryCheckEdit.Properties.Caption");
             this.categoryCheckEdit.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.categoryCheckEdit.Properties.LookAndFeel.UseWindowsXPTheme = true;
-            this.categoryCheckEdit.CheckedChanged += new System.EventHandler(this.CatergoryCheckEdit_CheckedChanged);
+            this.categoryCheckEdit.CheckedChanged += new System.EventHandler(this.CategoryCheckEdit_CheckedChanged);
             // 
             // transCheckEdit
             // 
@@ -837,7 +837,7 @@ namespace ReportView
             this.previewButton.LargeGlyphHot = ((System.Drawing.Image)(resources.GetObject("previewButton.LargeGlyphHot")));
             this.previewButton.Name = "previewButton";
             this.previewButton.ShowCaptionOnBar = false;
-            this.previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProtocolPrintPreviev);
+            this.previewButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ProtocolPrintPreview);
             // 
             // printButtonItem
             // 

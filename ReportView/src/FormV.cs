@@ -101,8 +101,8 @@ namespace ReportView
             });
 
             // report size
-            Size = new System.Drawing.Size(global::ReportView.Options.Is.Startup.Width,
-                                           global::ReportView.Options.Is.Startup.Height);
+            Size = new System.Drawing.Size(Options.Is.Startup.Width,
+                                           Options.Is.Startup.Height);
         }
 
         [STAThread]
@@ -236,7 +236,7 @@ namespace ReportView
             }
         }
 
-        private void ProtocolPrintPreviev(object sender, ItemClickEventArgs e)
+        private void ProtocolPrintPreview(object sender, ItemClickEventArgs e)
         {
             Cursor currentCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
@@ -337,7 +337,7 @@ namespace ReportView
 
             BaseExportLink link = bandedGridView1.CreateExportLink(provider);
             (link as GridViewExportLink).ExpandAll = false;
-            link.Progress += new DevExpress.XtraGrid.Export.ProgressEventHandler(Export_Progerss);
+            link.Progress += new DevExpress.XtraGrid.Export.ProgressEventHandler(Export_Progress);
             link.ExportTo(true);
 
             ResetStyles();
@@ -359,7 +359,7 @@ namespace ReportView
             return "";
         }
 
-        private void Export_Progerss(object sender, DevExpress.XtraGrid.Export.ProgressEventArgs e)
+        private void Export_Progress(object sender, DevExpress.XtraGrid.Export.ProgressEventArgs e)
         {
             // Only progress of the link phase is shown; the position is then reported in the 0–100
             // range of the bar.
@@ -436,7 +436,7 @@ namespace ReportView
             transColumn.Visible = transCheckEdit.Checked;
         }
 
-        private void CatergoryCheckEdit_CheckedChanged(object sender, EventArgs e)
+        private void CategoryCheckEdit_CheckedChanged(object sender, EventArgs e)
         {
             categoryColumn.Visible = categoryCheckEdit.Checked;
         }

@@ -104,7 +104,7 @@ namespace ReportView {
             public const string DataReadingResourceName = "Err.DataReading";
             /// <summary>
             /// A trailing underscore in the name marks a text that is followed by further content,
-            /// here presumably the file name; the key keeps the underscore, so it must be kept in
+            /// here the file name; the key keeps the underscore, so it must be kept in
             /// the resource file too.
             /// </summary>
             public const string FileNotFound_ResourceName = "Err.FileNotFound_";

@@ -125,7 +125,7 @@ namespace ReportView
             /// The initial value must equal UiCultureDefault, so that a fresh settings file follows
             /// the system language.
             /// </summary>
-            public string UiCultureName = "default";
+            public string UiCultureName = UiCultureDefault;
         }
     }
 }

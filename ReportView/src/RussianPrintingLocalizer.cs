@@ -18,12 +18,12 @@ namespace ReportView
         /// This assigns the process-wide active preview localizer, so it affects previews created
         /// after the call. Calling it again replaces the instance.
         /// </summary>
-        public static void Localize() { Active = (PreviewLocalizer)new RussianPrintingLocalizer(); }
+        public static void Localize() { Active = new RussianPrintingLocalizer(); }
         /// <summary>
         /// This restores the stock DevExpress preview localizer, which brings back its built-in
         /// texts.
         /// </summary>
-        public static void LocalizeDefault() { Active = (PreviewLocalizer)new PreviewLocalizer(); }
+        public static void LocalizeDefault() { Active = new PreviewLocalizer(); }
 
         /// <summary>
         /// Each case maps one preview string id to its Russian text.

@@ -273,7 +273,7 @@ namespace Tests.ReportView
         public void PrintPreviewLaysOutTheRowsInPrintColours()
         {
             Start(true);
-            Call(_form, "ProtocolPrintPreviev", null, null);
+            Call(_form, "ProtocolPrintPreview", null, null);
             var ps = F<PrintingSystem>(_form, "printingSystem1");
             Assert.True(ps.PreviewFormEx.Visible);
             Assert.Equal("Print preview", ps.PreviewFormEx.Text);
