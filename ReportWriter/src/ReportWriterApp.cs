@@ -146,37 +146,37 @@ namespace ReportWriter
 			record.Append(ReportingCommunicator.SimpleRecord(3, MonitoringParamIds["ParamsTvs"], RecordType.BeginGroup));
 
 			// 4 Tvs
-			record.Append(ReportingCommunicator.SimpleRecord(4, 11031, measurement["Tvs"].ToString(), Convert.ToInt32(measurement["TvsState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(4, MonitoringParamIds["Tvs"], measurement["Tvs"].ToString(), Convert.ToInt32(measurement["TvsState"], CultureInfo.InvariantCulture)));
 			
 			// 5 TvsRed
-			record.Append(ReportingCommunicator.SimpleRecord(5, 11032, measurement["TvsRed"].ToString(), Convert.ToInt32(measurement["TvsRedState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(5, MonitoringParamIds["TvsRed"], measurement["TvsRed"].ToString(), Convert.ToInt32(measurement["TvsRedState"], CultureInfo.InvariantCulture)));
 
 			// 6 Sp
-			record.Append(ReportingCommunicator.SimpleRecord(6, 11033, measurement["Sp"].ToString(), Convert.ToInt32(measurement["SpState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(6, MonitoringParamIds["Sp"], measurement["Sp"].ToString(), Convert.ToInt32(measurement["SpState"], CultureInfo.InvariantCulture)));
 			
 			// 7 Color
-			record.Append(ReportingCommunicator.SimpleRecord(7, 11034, measurement["Color"].ToString(), Convert.ToInt32(measurement["ColorState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(7, MonitoringParamIds["Color"], measurement["Color"].ToString(), Convert.ToInt32(measurement["ColorState"], CultureInfo.InvariantCulture)));
 	
 			// 8 ColorSync
-			record.Append(ReportingCommunicator.SimpleRecord(8, 11035, measurement["ColorSync"].ToString(), Convert.ToInt32(measurement["ColorSyncState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(8, MonitoringParamIds["ColorSync"], measurement["ColorSync"].ToString(), Convert.ToInt32(measurement["ColorSyncState"], CultureInfo.InvariantCulture)));
 
 			// 9 ParamsRF
-			record.Append(ReportingCommunicator.SimpleRecord(9, 1104, RecordType.BeginGroup));
+			record.Append(ReportingCommunicator.SimpleRecord(9, MonitoringParamIds["ParamsRf"], RecordType.BeginGroup));
 
 			// 10 Modulation
-			record.Append(ReportingCommunicator.SimpleRecord(10, 11041, measurement["Modulation"].ToString(), Convert.ToInt32(measurement["ModulationState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(10, MonitoringParamIds["Modulation"], measurement["Modulation"].ToString(), Convert.ToInt32(measurement["ModulationState"], CultureInfo.InvariantCulture)));
 
 			// 11 DiffGain
-			record.Append(ReportingCommunicator.SimpleRecord(11, 11042, measurement["DiffGain"].ToString(), Convert.ToInt32(measurement["DiffGainState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(11, MonitoringParamIds["DiffGain"], measurement["DiffGain"].ToString(), Convert.ToInt32(measurement["DiffGainState"], CultureInfo.InvariantCulture)));
 
 			// 12 ResponseState
-			record.Append(ReportingCommunicator.SimpleRecord(12, 11043, Convert.ToInt32(measurement["ResponseState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(12, MonitoringParamIds["ResponseState"], Convert.ToInt32(measurement["ResponseState"], CultureInfo.InvariantCulture)));
 
 			// 13 ColorSyncDiff
-			record.Append(ReportingCommunicator.SimpleRecord(13, 11044, measurement["ColorSyncDiff"].ToString(), Convert.ToInt32(measurement["ColorSyncDiffState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(13, MonitoringParamIds["ColorSyncDiff"], measurement["ColorSyncDiff"].ToString(), Convert.ToInt32(measurement["ColorSyncDiffState"], CultureInfo.InvariantCulture)));
 
 			// 14 RfSp
-			record.Append(ReportingCommunicator.SimpleRecord(14, 11045, measurement["RfSp"].ToString(), Convert.ToInt32(measurement["RfSpState"], CultureInfo.InvariantCulture)));
+			record.Append(ReportingCommunicator.SimpleRecord(14, MonitoringParamIds["RfSp"], measurement["RfSp"].ToString(), Convert.ToInt32(measurement["RfSpState"], CultureInfo.InvariantCulture)));
 
 			// Remove trailing '&' from last record
 			int last = record.Length - 1;
@@ -184,9 +184,7 @@ namespace ReportWriter
 			if (record[last] == '&')
 				record.Remove(last, 1);
 
-			string result = _communicator.SendMeasMessage(record.ToString());
-
-			return result;
+			return _communicator.SendMeasMessage(record.ToString());
 		}
 
 		[STAThread]
@@ -218,7 +216,7 @@ namespace ReportWriter
 				string archive = Path.Combine(appPath, "Archive");
 				// The archive name uses the "yyyy.MM" format, so there is one database file per
 				// month.
-				string yearsDB = Path.Combine(archive, dt.ToString("yyyy.MM", CultureInfo.InvariantCulture) + ".mdb");
+				string archiveDB = Path.Combine(archive, dt.ToString("yyyy.MM", CultureInfo.InvariantCulture) + ".mdb");
 
 				using (NotifyIcon icon = new NotifyIcon())
 				{
@@ -237,7 +235,7 @@ namespace ReportWriter
 						// folder must exist before the monthly database file is written into it.
 						CheckAndCreateDir(archive);
 						CheckAndCreateDb(currentDB);
-						CheckAndCreateDb(yearsDB);
+						CheckAndCreateDb(archiveDB);
 						string connectionStart = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=";
 						// These prefixes and the parameter collection are grown in lockstep by
 						// ReadParameter. OLE DB binds parameters by position, so the column list,
@@ -316,7 +314,7 @@ namespace ReportWriter
 								}
 								connection.Close();
 
-								connection.ConnectionString = connectionStart + yearsDB;
+								connection.ConnectionString = connectionStart + archiveDB;
 								connection.Open();
 								// The same command, with the same parameter values, inserts the
 								// identical row into the monthly archive.
@@ -359,7 +357,7 @@ namespace ReportWriter
 							}
 
 							_communicator = new ReportingCommunicator(ConnectionOptionsHandler.Instance.Communication);
-							using (var logger2 = new WebEventLogger("communication.log"))
+							using (var webLogger = new WebEventLogger("communication.log"))
 							{
 								// Rows are sent in load order. On the first WebException the run
 								// ends without saving, so the next run sends all of these rows
@@ -369,11 +367,11 @@ namespace ReportWriter
 									try
 									{
 										string result = TransmitMonitoringReport(dr);
-										icon.ShowBalloonTip(1000, "Communication", logger2.LogEvent("Sending Record: " + result), ToolTipIcon.Info);
+										icon.ShowBalloonTip(1000, "Communication", webLogger.LogEvent("Sending Record: " + result), ToolTipIcon.Info);
 									}
 									catch (WebException webex)
 									{
-										icon.ShowBalloonTip(1000, "Error", logger2.LogError(webex), ToolTipIcon.Error);
+										icon.ShowBalloonTip(1000, "Error", webLogger.LogError(webex), ToolTipIcon.Error);
 										return;
 									}
 								}
