@@ -41,8 +41,7 @@ namespace Bratavex.ReportingFramework
             };
 
             XRTableCell cell4 = new XRTableCell { Width = 25 };
-            XRPictureBox imageControl = SelectImage(status);
-            cell4.Controls.Add(imageControl);
+            cell4.Controls.Add(SelectImage(status));
 
             // The text of cell4 is never set above, so this comparison with the header text
             // depends only on what HeaderNorm holds.
@@ -82,8 +81,7 @@ namespace Bratavex.ReportingFramework
             };
 
             XRTableCell cell3 = new XRTableCell();
-            XRPictureBox imageControl = SelectImage(status);
-            cell3.Controls.Add(imageControl);
+            cell3.Controls.Add(SelectImage(status));
             cell3.TextAlignment = TextAlignment.MiddleCenter;
             cell3.Width = 25;
 
@@ -217,8 +215,7 @@ namespace Bratavex.ReportingFramework
                 TextAlignment = TextAlignment.MiddleCenter
             };
             XRTableCell cell4 = new XRTableCell();
-            XRPictureBox resultControlA = SelectImage(statusA);
-            cell4.Controls.Add(resultControlA);
+            cell4.Controls.Add(SelectImage(statusA));
             cell4.Width = 25;
 
             XRTableCell cell5 = new XRTableCell
@@ -228,8 +225,7 @@ namespace Bratavex.ReportingFramework
                 TextAlignment = TextAlignment.MiddleCenter
             };
             XRTableCell cell6 = new XRTableCell();
-            XRPictureBox resultControlB = SelectImage(statusB);
-            cell6.Controls.Add(resultControlB);
+            cell6.Controls.Add(SelectImage(statusB));
             cell6.Width = 25;
             
             // add with switching parity
@@ -332,8 +328,7 @@ namespace Bratavex.ReportingFramework
             row.Cells[2].Text = toleranceField;
             row.Cells[3].Text = result;
 
-            XRPictureBox imageControl = SelectImage(status);
-            row.Cells[4].Controls.Add(imageControl);
+            row.Cells[4].Controls.Add(SelectImage(status));
         }
         private void AddMonoSubRow(string nameAndUnit, string toleranceField, string result, int status, bool rowStyle)
         {
@@ -369,8 +364,7 @@ namespace Bratavex.ReportingFramework
             };
 
             XRTableCell cell4 = new XRTableCell();
-            XRPictureBox imageControl = SelectImage(status);
-            cell4.Controls.Add(imageControl);
+            cell4.Controls.Add(SelectImage(status));
             cell4.TextAlignment = TextAlignment.MiddleCenter;
             cell4.Width = 25;
             
