@@ -112,7 +112,7 @@ namespace ReglamentReportView
 				_report = new BratavexReport();
 				_reportPrintControl.PrintingSystem = _report.PrintingSystem;
 				//добавляем все имеющиеся файлы макетов в комбобокс
-				FillListView();
+				FillLayoutList();
 				if (!String.IsNullOrEmpty(path)) {
 					FileInfo fileInfo = new FileInfo(path);
 					if (fileInfo.Exists) {
@@ -168,7 +168,7 @@ namespace ReglamentReportView
 		/// <summary>
 		/// Заполняет список шаблонов макета
 		/// </summary>
-		private void FillListView()
+		private void FillLayoutList()
 		{
 			// Layouts are read from the Templates folder next to the executable. If the folder is
 			// missing, the list stays empty.
@@ -181,13 +181,12 @@ namespace ReglamentReportView
 				string ext = ".repx";
 				// The flag is true when the UI culture is not ru-RU. In that case only ".en"
 				// templates are listed; otherwise they are skipped.
-				bool ru = CultureInfo.CurrentUICulture.Name != "ru-RU";
-				if (ru)
+				bool english = CultureInfo.CurrentUICulture.Name != "ru-RU";
+				if (english)
 					ext = ".en.repx";
-				char[] trimmer = ext.ToCharArray();
 				foreach (FileInfo fi in layoutsFileInfo) {
 					if (fi.Extension == ".repx") {
-						if (ru) {
+						if (english) {
 							if (!fi.Name.Contains(".en")) {
 								continue;
 							}
@@ -198,7 +197,7 @@ namespace ReglamentReportView
 						}
 						ImageComboBoxItem item = new ImageComboBoxItem();
 						// The exact suffix is cut off. For example, "Main.en.repx" becomes "Main".
-						item.Description = fi.Name.Substring(0, fi.Name.Length - trimmer.Length);
+						item.Description = fi.Name.Substring(0, fi.Name.Length - ext.Length);
 						item.Value = fi.FullName;
 						layoutComboBoxEdit.Properties.Items.Add(item);
 					}
@@ -351,12 +350,12 @@ namespace ReglamentReportView
 		/// <summary>
 		/// Экспортирует протокол в файл выбранного формата
 		/// </summary>
-		private void ExportFile(ExportTo token)
+		private void ExportFile(ExportTo format)
 		{
 			using (SaveFileDialog dialog = new SaveFileDialog()) {
 				dialog.Title = Mess.Titles.ExportFile;
 				dialog.FileName = ConstructName();
-				switch (token) {
+				switch (format) {
 					case ExportTo.Pdf:
 						dialog.Filter = Mess.Filter.PdfFiles + "|*.pdf";
 						if (dialog.ShowDialog(this) == DialogResult.OK) {
@@ -635,9 +634,9 @@ namespace ReglamentReportView
 			LangReset("default");
 		}
 
-		private void LangReset(string cultname)
+		private void LangReset(string cultureName)
 		{
-			Settings.Instance.Startup.UiCultureName = cultname;
+			Settings.Instance.Startup.UiCultureName = cultureName;
 			// The app restarts only if the chosen culture differs from the running one and the
 			// user agrees. Otherwise the setting is just saved and the check marks are updated.
 			if (CultureInfo.CurrentUICulture.Name != Settings.Instance.Startup.UiCulture().Name &&
@@ -681,7 +680,7 @@ namespace ReglamentReportView
 				EditForm form = new EditForm(((ImageComboBoxItem)layoutComboBoxEdit.Properties.Items[
 					layoutComboBoxEdit.SelectedIndex]).Value.ToString());
 				form.ShowDialog(this);
-				FillListView();
+				FillLayoutList();
 				//если файл был создан новый, добавим его в список и активируем
 				if (layoutComboBoxEdit.Properties.Items.Contains(layoutComboBoxEdit.Properties.Items.GetItem(form.TemplatePath))) {
 					FileInfo fi = new FileInfo(form.TemplatePath);
@@ -706,7 +705,7 @@ namespace ReglamentReportView
 
 		private void LoadPageSettings()
 		{
-			_report.Margins = (System.Drawing.Printing.Margins)Settings.Instance.Page.Margins;
+			_report.Margins = Settings.Instance.Page.Margins;
 			_report.Landscape = Settings.Instance.Page.Landscape;
 		}
 		private void SavePageSettings()
@@ -927,7 +926,7 @@ namespace ReglamentReportView
 			const int stampOnly = 1, stampBoth = 2;
 
 			int stamp = 0;
-			string es191Header = "";
+			string docHeader = "";
 			string regularHeader = "";
 			string mode = "";
 			string dateString = "";
@@ -988,7 +987,7 @@ namespace ReglamentReportView
 							break;
 						case "Header": regularHeader = control.Text;
 							break;
-						case "DocHeader": es191Header = control.Text;
+						case "DocHeader": docHeader = control.Text;
 							break;
 						case "ModeLabel": mode = control.Text;
 							break;
@@ -1017,7 +1016,7 @@ namespace ReglamentReportView
 			_reportDataSet.Tables[1].Columns.Add();
 			_reportDataSet.Tables[1].Columns.Add();
 			_reportDataSet.Tables[1].Columns.Add();
-			_reportDataSet.Tables[1].Rows.Add(mode, dateString, timeString, regularHeader, es191Header, rfuText);
+			_reportDataSet.Tables[1].Rows.Add(mode, dateString, timeString, regularHeader, docHeader, rfuText);
 
 			//теперь попробуем считать создателей протокола, а заодно выставим комбобоксы на экране
 			string equipText;
@@ -1221,7 +1220,7 @@ namespace ReglamentReportView
 				if (type == 1) {
 					int id = Convert.ToInt32(recordData.Rows[i]["NormOrImageNumber"].ToString(), CultureInfo.InvariantCulture);
 					if (!picturePaths.ContainsKey(id))
-						picturePaths.Add(Int32.Parse(recordData.Rows[i]["NormOrImageNumber"].ToString(), CultureInfo.InvariantCulture), new PicturesPathList(true));
+						picturePaths.Add(id, new PicturesPathList(true));
 					else picturePaths[id].Referenced = true;
 				}
 				if (type == 6) {
@@ -1272,12 +1271,12 @@ namespace ReglamentReportView
 				int id = Convert.ToInt32(recordData.Rows[i]["ID"].ToString(), CultureInfo.InvariantCulture);
 				switch (type) {
 					case 1:
-						int normorpicnumber = Convert.ToInt32(recordData.Rows[i]["NormOrImageNumber"].ToString(), CultureInfo.InvariantCulture);
+						int pictureNumber = Convert.ToInt32(recordData.Rows[i]["NormOrImageNumber"].ToString(), CultureInfo.InvariantCulture);
 						string first = "0";
 						// "1" marks the first record that refers to a given picture, and later
 						// records get "0".
-						if (!printedPictures.Contains(normorpicnumber)) {
-							printedPictures.Add(normorpicnumber);
+						if (!printedPictures.Contains(pictureNumber)) {
+							printedPictures.Add(pictureNumber);
 							first = "1";
 						}
 						message.Append(
@@ -1337,7 +1336,7 @@ namespace ReglamentReportView
 				if (picturePaths.Count > ids.Length)
 					throw new ArgumentOutOfRangeException("imageRows.Count > pictureIds.Length");
 				for (int i = 0, count = picturePaths.Count; i < count; i++) {
-					PicturesPathList paths = picturePaths[(i + 1)];
+					PicturesPathList paths = picturePaths[i + 1];
 					for (int j = 0, count2 = paths.Paths.Count; j < count2; j++) {
 						// pictureIds is overwritten by each upload, and its last value is passed
 						// to UploadPdf.
@@ -1348,7 +1347,7 @@ namespace ReglamentReportView
 			}
 			backgroundWorker1.ReportProgress(10, Mess.Transmission.PdfUploading);
 			// The PDF name is placed under a relative "..\\Report" folder.
-			return _communicator.UploadPdf(pictureIds, Path.Combine("..\\Report", (reportName + ".pdf")), _exportStream);
+			return _communicator.UploadPdf(pictureIds, Path.Combine("..\\Report", reportName + ".pdf"), _exportStream);
 		}
 
 		/// <summary>

@@ -13,7 +13,7 @@ namespace ReglamentReportView
         private DevExpress.XtraEditors.SimpleButton _cancelSimpleButton;
         private DevExpress.XtraEditors.SimpleButton _okSimpleButton;
         private DevExpress.XtraVerticalGrid.VGridControl _reportInfoVGridControl;
-        private DevExpress.XtraVerticalGrid.Rows.EditorRow _transmitterEditorRow;
+        private DevExpress.XtraVerticalGrid.Rows.EditorRow _measurementModeEditorRow;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow _dateEditorRow;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow _timeEditorRow;
         private DevExpress.XtraVerticalGrid.Rows.EditorRow _tableHeaderEditorRow;
@@ -42,13 +42,13 @@ namespace ReglamentReportView
             _table.Columns.Add("Equipment", typeof(string));
             _table.EndInit();
             // Only the first row is read, so the passed table must have at least one row.
-            var mDateTime = App.ReportCreationTime(table.Rows[0]["Date"].ToString(),table.Rows[0]["Time"].ToString());
+            var creationTime = App.ReportCreationTime(table.Rows[0]["Date"].ToString(),table.Rows[0]["Time"].ToString());
             
             // Values must follow the order of the Columns.Add calls above.
             _table.Rows.Add(
                 table.Rows[0]["MeasurementMode"].ToString(),
-                mDateTime,
-                mDateTime.TimeOfDay,
+                creationTime,
+                creationTime.TimeOfDay,
                 table.Rows[0]["TableHeader"],
                 table.Rows[0]["NormativeDoc"], 
                 table.Rows[0]["Equipment"]);
@@ -77,7 +77,7 @@ namespace ReglamentReportView
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.repositoryItemDateEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
             this.repositoryItemTimeEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemTimeEdit();
-            this._transmitterEditorRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
+            this._measurementModeEditorRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this._dateEditorRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this._timeEditorRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this._tableHeaderEditorRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
@@ -112,7 +112,7 @@ namespace ReglamentReportView
             this.repositoryItemDateEdit1,
             this.repositoryItemTimeEdit1});
             this._reportInfoVGridControl.Rows.AddRange(new DevExpress.XtraVerticalGrid.Rows.BaseRow[] {
-            this._transmitterEditorRow,
+            this._measurementModeEditorRow,
             this._dateEditorRow,
             this._timeEditorRow,
             this._tableHeaderEditorRow,
@@ -157,12 +157,12 @@ namespace ReglamentReportView
             this.repositoryItemTimeEdit1.Name = "repositoryItemTimeEdit1";
             this.repositoryItemTimeEdit1.ParseEditValue += new DevExpress.XtraEditors.Controls.ConvertEditValueEventHandler(this.repositoryItemTimeEdit1_ParseEditValue);
             // 
-            // _transmitterEditorRow
+            // _measurementModeEditorRow
             // 
-            resources.ApplyResources(this._transmitterEditorRow, "_transmitterEditorRow");
-            this._transmitterEditorRow.Properties.Caption = resources.GetString("_transmitterEditorRow.Properties.Caption");
-            this._transmitterEditorRow.Properties.FieldName = "MeasurementMode";
-            this._transmitterEditorRow.Properties.RowEdit = this.repositoryItemComboBox1;
+            resources.ApplyResources(this._measurementModeEditorRow, "_measurementModeEditorRow");
+            this._measurementModeEditorRow.Properties.Caption = resources.GetString("_measurementModeEditorRow.Properties.Caption");
+            this._measurementModeEditorRow.Properties.FieldName = "MeasurementMode";
+            this._measurementModeEditorRow.Properties.RowEdit = this.repositoryItemComboBox1;
             // 
             // _dateEditorRow
             // 
@@ -232,15 +232,15 @@ namespace ReglamentReportView
                 _referenceTable.BeginInit();
                 _referenceTable.Rows[0]["MeasurementMode"] = _table.Rows[0]["MeasurementMode"];
                 // A cleared date or time cell keeps the value the report had.
-                var mOld = App.ReportCreationTime(_referenceTable.Rows[0]["Date"].ToString(), _referenceTable.Rows[0]["Time"].ToString());
-                var mDateTime = _table.Rows[0]["Date"] as DateTime? ?? mOld;
+                var oldCreationTime = App.ReportCreationTime(_referenceTable.Rows[0]["Date"].ToString(), _referenceTable.Rows[0]["Time"].ToString());
+                var date = _table.Rows[0]["Date"] as DateTime? ?? oldCreationTime;
                 // The date is written back as a long date string in the current UI culture, not as
                 // a DateTime.
-                _referenceTable.Rows[0]["Date"] = mDateTime.ToString("D", CultureInfo.CurrentUICulture.DateTimeFormat);
-                var mTime = _table.Rows[0]["Time"] as TimeSpan? ?? mOld.TimeOfDay;
+                _referenceTable.Rows[0]["Date"] = date.ToString("D", CultureInfo.CurrentUICulture.DateTimeFormat);
+                var time = _table.Rows[0]["Time"] as TimeSpan? ?? oldCreationTime.TimeOfDay;
                 // Hours are not zero-padded and minutes are, so 9 h 5 min becomes "[9:05]"; any
                 // whole days in the TimeSpan are dropped.
-                _referenceTable.Rows[0]["Time"] = "[" + mTime.Hours + ":" + mTime.Minutes.ToString("D2") + "]";
+                _referenceTable.Rows[0]["Time"] = "[" + time.Hours + ":" + time.Minutes.ToString("D2") + "]";
 
                 _referenceTable.Rows[0]["TableHeader"] = _table.Rows[0]["TableHeader"];
                 _referenceTable.Rows[0]["NormativeDoc"] = _table.Rows[0]["NormativeDoc"];
