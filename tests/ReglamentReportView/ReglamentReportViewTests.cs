@@ -297,6 +297,18 @@ namespace Tests.ReglamentReportView
             dynamic page = Opt("Page");
             Assert.True((bool)page.Landscape);
             Assert.Equal(73, ((System.Drawing.Printing.Margins)page.Margins).Bottom);
+
+            // Landscape makes two pages: each page is shown below the whole of the one before, on screen and in the preview.
+            Func<Control, bool> stacked = view =>
+            {
+                List<PictureBox> pages = view.Controls.OfType<PictureBox>().ToList();
+                return pages.Count >= 2 && pages.Skip(1).Select((p, i) => p.Top >= pages[i].Top + pages[i].Image.Height).All(b => b);
+            };
+            Report.CreateDocument();
+            Assert.True(stacked(Field<Control>("_reportPrintControl")));
+            bool previewStacked = false;
+            using (new ModalCloser(f => previewStacked = stacked(f.Controls.OfType<DevExpress.XtraPrinting.Control.PrintControl>().Single()))) Call(_form, "btnPrintPreview_ItemClick", null, null);
+            Assert.True(previewStacked);
         }
 
         [Fact]

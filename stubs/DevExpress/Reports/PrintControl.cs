@@ -48,7 +48,7 @@ namespace DevExpress.XtraPrinting.Control
                     view.MouseDown += (s, e) => Focus();
                     Controls.Add(view);
                     PageViews.Add(view);
-                    y += view.Height + 10;
+                    y += view.Image.Height + 10;
                 }
             ResumeLayout();
         }
